@@ -1,0 +1,116 @@
+using System;
+using UnityEngine;
+/// <summary>
+/// A 3D BoxCollider, unlike Drag which uses BoxCollider2D, is needed here for the mouse events.
+/// </summary>
+[RequireComponent(typeof(BoxCollider))]
+public class DragAlphaDEC : MonoBehaviour
+{
+    public float minX;
+
+    public float minY;
+
+    public float maxX;
+
+    public float maxY;
+
+    public static Vector2 setPosOnUP;
+
+    public string actionName;
+
+    public tk2dSprite spr;
+
+    public bool toolAnimation;
+
+    public AudioSource sound;
+
+    public ParticleSystem stars;
+
+    public GameObject targetObject;
+
+    private bool chk;
+
+    private float alphaVar;
+
+    private Vector3 screenPoint;
+
+    private Vector3 offset;
+
+    public event Action ActionDownEvent;
+
+    public event Action ActionMoveEvent;
+
+    public event Action ActionUpEvent;
+
+    private void OnMouseDown()
+    {
+        // The dragged item draws at order 20 and its stars at 200, so both stay above the scene
+        // while dragging. OnMouseUp sets the item back to 10 but leaves the stars at 200.
+        base.gameObject.transform.GetComponent<Renderer>().sortingOrder = 20;
+        this.stars.transform.GetComponent<Renderer>().sortingOrder = 200;
+        this.offset = base.gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z));
+        Cursor.visible = false;
+        DragAlphaDEC.setPosOnUP = base.gameObject.transform.position;
+        if (this.ActionDownEvent != null)
+        {
+            this.ActionDownEvent();
+        }
+    }
+
+    private void OnMouseDrag()
+    {
+        Vector3 a = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
+        Vector3 position = Camera.main.ScreenToWorldPoint(a) + this.offset;
+        base.transform.position = position;
+        // The item's own position, not the pointer, must be strictly inside the min/max box. After
+        // chk is set, dragging no longer fades.
+        if (base.gameObject.transform.position.x > this.minX && base.gameObject.transform.position.y > this.minY && base.gameObject.transform.position.x < this.maxX && base.gameObject.transform.position.y < this.maxY && !this.chk)
+        {
+            // Each drag frame inside the box adds 0.005, so about 200 frames are needed before the
+            // action fires. alphaVar does not reset on release, so progress carries over between
+            // drags.
+            if (this.alphaVar > 1f)
+            {
+                this.chk = true;
+                this.sound.Stop();
+                this.stars.Play();
+                // Clamping to 1 keeps the stored value in range. The sprite is left at its last
+                // alpha near 0.
+                this.alphaVar = 1f;
+                // SendMessage expects a receiver method with this name on targetObject. Without
+                // one, Unity logs an error.
+                if (this.targetObject != null && this.actionName != string.Empty)
+                {
+                    this.targetObject.SendMessage(this.actionName);
+                }
+            }
+            else
+            {
+                this.alphaVar += 0.005f;
+                if (!this.sound.isPlaying)
+                {
+                    this.sound.Play();
+                }
+                // The white tint is kept and only alpha falls, from 1 to 1 - alphaVar, e.g. 0.5
+                // after 100 frames.
+                this.spr.transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f - this.alphaVar);
+            }
+        }
+        if (this.ActionMoveEvent != null)
+        {
+            this.ActionMoveEvent();
+        }
+    }
+
+    private void OnMouseUp()
+    {
+        base.gameObject.transform.GetComponent<Renderer>().sortingOrder = 10;
+        Cursor.visible = true;
+        // Snaps back to the position saved on press. The static is shared by every DragAlphaDEC.
+        base.gameObject.transform.position = DragAlphaDEC.setPosOnUP;
+        if (this.ActionUpEvent != null)
+        {
+            this.ActionUpEvent();
+        }
+    }
+}
