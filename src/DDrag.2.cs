@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 public partial class DDrag : MonoBehaviour
 {
@@ -6,6 +7,12 @@ public partial class DDrag : MonoBehaviour
     private Vector3 offset;
 
     public static Vector2 setPosOnUP;
+
+    public event Action ActionDownEvent;
+
+    public event Action ActionMoveEvent;
+
+    public event Action ActionUpEvent;
 
     private void OnMouseUp()
     {

@@ -38,7 +38,7 @@ public class Selection_Scerne : MonoBehaviour
 		}
 	void movetext()
 	{
-			text.AddComponent<ArrowEffect> ();
+			text.AddComponent<DownArrowEffect> ();
 			iTween.MoveTo (room1, iTween.Hash ("x", -1.853585f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f));
 			iTween.MoveTo (room2, iTween.Hash ("x", 1.65f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.5f));
 			iTween.MoveTo (room3, iTween.Hash ("x", -2.65f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.9f));
