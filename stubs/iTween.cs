@@ -100,6 +100,7 @@ public class iTween : MonoBehaviour
     void Update()
     {
         if (stopped || Engine.time + 1e-6 < createdAt + delay) return;
+        if (!running && Identical()) { stopped = true; Destroy(this); return; }
         if (!running) Begin();
         float t = duration <= 0f ? 1f : (float)((Engine.time - passStart) / duration);
         if (t < 1f - 1e-5f)
@@ -124,6 +125,14 @@ public class iTween : MonoBehaviour
             GameObject target = args["oncompletetarget"] as GameObject ?? gameObject;
             if (target) target.SendMessage(message);
         }
+    }
+
+    /// <summary>As iTween's conflict check: a tween that would start while one of the same kind with
+    /// the same arguments runs on the object is dropped, so calls made every frame run once.</summary>
+    bool Identical()
+    {
+        return gameObject.components.OfType<iTween>().Any(o => o != this && o.running && !o.stopped && o.kind == kind
+            && o.args.Count == args.Count && args.Keys.Cast<object>().All(k => o.args.ContainsKey(k) && Equals(o.args[k], args[k])));
     }
 
     Vector3 At(float k)
