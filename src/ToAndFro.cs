@@ -24,10 +24,11 @@ public class ToAndFro : MonoBehaviour {
 		// its start only if the previous leg has finished.
 		iTween.MoveTo(gameObject, iTween.Hash("x",gameObject.transform.position.x+xAxis, "y",gameObject.transform.position.y+yAxis, "time",time, "easeType", iTween.EaseType.linear));
 		yield return new WaitForSeconds (time);
-		 // Turn the sprite to face the way it is about to move.
+		 // Turn the sprite to face the way it is about to move, here and again before the next round.
 		 gameObject.GetComponent<tk2dSprite> ().FlipX = !gameObject.GetComponent<tk2dSprite> ().FlipX;
 		iTween.MoveTo(gameObject, iTween.Hash("x",gameObject.transform.position.x-xAxis, "y",gameObject.transform.position.y-yAxis, "time",time, "easeType", iTween.EaseType.linear));
 		yield return new WaitForSeconds (time);
+		gameObject.GetComponent<tk2dSprite> ().FlipX = !gameObject.GetComponent<tk2dSprite> ().FlipX;
 		// Restart the cycle only after both legs, so no more than one of these coroutines runs at
 		// a time.
 		StartCoroutine(toandfro());
