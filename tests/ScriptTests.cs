@@ -11,7 +11,7 @@ public class ScriptTests : Play
     const string Sponge = "wait 1\nat Sponge 0 0\nadd Sponge DragAlphaDEC\n" +
         "set Sponge DragAlphaDEC minX -1\nset Sponge DragAlphaDEC minY -1\n" +
         "set Sponge DragAlphaDEC maxX 3\nset Sponge DragAlphaDEC maxY 3\n" +
-        "set Sponge DragAlphaDEC actionName dirtcleaned\nset Sponge DragAlphaDEC spr Dirt\n" +
+        "set Sponge DragAlphaDEC actionName ratebtnaction\nset Sponge DragAlphaDEC spr Dirt\n" +
         "set Sponge DragAlphaDEC sound RubSound\nset Sponge DragAlphaDEC stars Stars\n" +
         "set Sponge DragAlphaDEC targetObject Main_Menu\n";
 
@@ -69,7 +69,7 @@ public class ScriptTests : Play
         Assert.True(Printed("sound RubSound stops"));
         Assert.True(Printed("particles Stars play"));
         Do("wait 2\nrelease\npress -0.2 0.1\nwait 1");
-        Assert.Single(Engine.Output.Where(l => l.Contains("SendMessage dirtcleaned")));
+        Assert.Single(Engine.Output.Where(l => l.Contains("open URL")));   // the menu received it once
     }
 
     [Fact]
