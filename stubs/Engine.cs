@@ -106,9 +106,9 @@ namespace UnityEngine
             return any;
         }
 
-        internal static void SendMessage(GameObject go, string name, bool requireReceiver)
+        internal static void SendMessage(GameObject go, string name)
         {
-            if (!Broadcast(go, name) && requireReceiver) Log("SendMessage " + name + " has no receiver!");
+            if (!Broadcast(go, name)) Log("SendMessage " + name + " has no receiver!");
         }
 
         // ---- Invoke, coroutines, Destroy ----

@@ -131,7 +131,7 @@ namespace UnityEngine
             return comp;
         }
 
-        public void SendMessage(string methodName) { Engine.SendMessage(this, methodName, true); }
+        public void SendMessage(string methodName) { Engine.SendMessage(this, methodName); }
     }
 
     public class Component : Object
