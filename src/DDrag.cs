@@ -87,9 +87,8 @@ public partial class DDrag : MonoBehaviour
             if (transform.gameObject.transform.name == "Tool2")
             {
 
-                // Unlike Rect5 and Rect6, this area is not gated by a flag. Once Mud is at zero
-                // alpha, every later drag frame inside Rect4 goes straight to the completion
-                // branch and repeats it, including the call into Room_1Repair.
+                // Like Rect5 and Rect6, this area is gated by its flag, check8, so once Mud is
+                // cleared, later drag frames inside Rect4 do nothing.
                 if (curPosition.x > GameObject.Find("Rect4").GetComponent<Renderer>().bounds.min.x)
                 {
 
@@ -101,7 +100,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect4").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect4").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check8 == false)
                             {
 
                                 // The particle system and BrushSound1 are shared by all three mud
@@ -158,8 +157,7 @@ public partial class DDrag : MonoBehaviour
                                         GameObject.Find("Mud").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 
                                         // Records completion of the Mud area on the shared
-                                        // GameManager instance. Unlike check9 and check10, this
-                                        // flag is not read anywhere in this handler.
+                                        // GameManager instance; the Rect4 bounds test reads it.
                                         GameManager.Instance.check8 = true;
 
                                         GameObject.Find("Brushparticles").GetComponent<ParticleSystem>().Stop();
@@ -392,7 +390,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check6 == false)
                             {
 
                                 // Stopped on every frame spent inside Rect1, before the sound and
@@ -453,9 +451,8 @@ public partial class DDrag : MonoBehaviour
                 }
 
 
-                // Tested independently of Rect1, like Tool2's areas. The Tool1 areas have no flag
-                // guard, so a cleared web's completion repeats on every later frame spent inside
-                // its area.
+                // Tested independently of Rect1, like Tool2's areas. Each Tool1 area is gated by
+                // its web's flag, so a cleared web's completion runs once.
                 if (curPosition.x > GameObject.Find("Rect2").GetComponent<Renderer>().bounds.min.x)
                 {
 
@@ -467,7 +464,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check5 == false)
                             {
 
                                 iTween.Stop(GameObject.Find("Tool1"));
@@ -533,7 +530,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect3").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect3").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check7 == false)
                             {
 
                                 iTween.Stop(GameObject.Find("Tool1"));
@@ -782,8 +779,8 @@ public partial class DDrag : MonoBehaviour
 
             }
 
-            // Tool2 covers the same three mud areas as in index 4. Rect4 is again ungated, while
-            // Rect5 and Rect6 are gated by check9 and check10.
+            // Tool2 covers the same three mud areas as in index 4, gated by check8, check9 and
+            // check10.
             if (transform.gameObject.transform.name == "Tool2")
             {
 
@@ -798,7 +795,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect4").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect4").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check8 == false)
                             {
                                 if (!GameObject.Find("Brushparticles").GetComponent<ParticleSystem>().isPlaying)
                                 {
@@ -1021,7 +1018,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check6 == false)
                             {
                                 
                                 iTween.Stop(GameObject.Find("Tool1"));
@@ -1046,9 +1043,8 @@ public partial class DDrag : MonoBehaviour
                                     {
                                         GameObject.Find("Web").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 
-                                        // Once this flag is set, nothing here reads it. Later
-                                        // frames inside Rect1 repeat the completion, since Web
-                                        // stays at zero alpha.
+                                        // Once this flag is set, the Rect1 bounds test skips the
+                                        // area, so the completion runs once.
                                         GameManager.Instance.check6 = true;
 
 
@@ -1088,7 +1084,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check5 == false)
                             {
                                 
                                 iTween.Stop(GameObject.Find("Tool1"));
@@ -1155,7 +1151,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect3").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect3").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check7 == false)
                             {
 
                                 iTween.Stop(GameObject.Find("Tool1"));
@@ -1404,8 +1400,7 @@ public partial class DDrag : MonoBehaviour
 
             }
 
-            // The Tool2 mud areas for Room_3Repair: Rect4 ungated, Rect5 and Rect6 gated by check9
-            // and check10.
+            // The Tool2 mud areas for Room_3Repair, gated by check8, check9 and check10.
             if (transform.gameObject.transform.name == "Tool2")
             {
 
@@ -1420,7 +1415,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect4").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect4").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check8 == false)
                             {
 
                                 if (!GameObject.Find("Brushparticles").GetComponent<ParticleSystem>().isPlaying)
@@ -1641,7 +1636,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check6 == false)
                             {
 
                                 iTween.Stop(GameObject.Find("Tool1"));
@@ -1702,7 +1697,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check5 == false)
                             {
 
                                 iTween.Stop(GameObject.Find("Tool1"));
@@ -1763,7 +1758,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect3").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect3").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check7 == false)
                             {
 
                                 iTween.Stop(GameObject.Find("Tool1"));
@@ -2012,7 +2007,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect4").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect4").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check8 == false)
                             {
 
                                 if (!GameObject.Find("Brushparticles").GetComponent<ParticleSystem>().isPlaying)
@@ -2056,8 +2051,7 @@ public partial class DDrag : MonoBehaviour
                                     GameObject.Find("Arrow3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                     GameObject.Find("Arrow3").transform.localScale = new Vector3(0, 0, 0);
 
-                                    // Rect4 has no flag guard here either, so this call repeats on
-                                    // later frames spent inside Rect4.
+                                    // Rect4 is gated by check8, so this call runs once.
                                     GameObject.Find("Room_4Repair").GetComponent<Room_4Repair>().webremoverfunction1();
 
                                 }
@@ -2231,7 +2225,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check6 == false)
                             {
 
                                 iTween.Stop(GameObject.Find("Tool1"));
@@ -2292,7 +2286,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check5 == false)
                             {
 
                                 iTween.Stop(GameObject.Find("Tool1"));
@@ -2352,7 +2346,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect3").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect3").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check7 == false)
                             {
 
                                 iTween.Stop(GameObject.Find("Tool1"));
@@ -2688,7 +2682,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect4").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect4").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check8 == false)
                             {
 
                                 if (!GameObject.Find("Brushparticles").GetComponent<ParticleSystem>().isPlaying)
@@ -2901,7 +2895,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check6 == false)
                             {
                                 
                                 iTween.Stop(GameObject.Find("Tool1"));
@@ -2996,7 +2990,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect2").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check5 == false)
                             {
 
                                 iTween.Stop(GameObject.Find("Tool1"));
@@ -3062,7 +3056,7 @@ public partial class DDrag : MonoBehaviour
                         {
 
 
-                            if (curPosition.y < GameObject.Find("Rect3").GetComponent<Renderer>().bounds.max.y)
+                            if (curPosition.y < GameObject.Find("Rect3").GetComponent<Renderer>().bounds.max.y && GameManager.Instance.check7 == false)
                             {
 
                                 iTween.Stop(GameObject.Find("Tool1"));

@@ -51,6 +51,8 @@ public class RoomRepairTests : Play
         Do("press Tool2\nmove -3 -1.5 10\nwait 3.2\nmove -1.5 -1.5 10\nwait 3.2\nmove 0 -1.5 10\nwait 3.2\nrelease\nwait 2.5");
         Assert.True(State.check8 && State.check9 && State.check10);
         Assert.Equal(0f, Alpha("Mud") + Alpha("Mud2") + Alpha("Mud1"));
+        // Each area's brushing starts once: a cleared area no longer answers the tool resting in it.
+        Assert.Equal(3, Engine.Output.Count(l => l.EndsWith("particles Brushparticles play")));
 
         Do("press Tool3\nmove 2.5 0 10\nwait 3.2\nrelease\nwait 2.5");
         Assert.Equal(0f, Alpha("Dust") + Alpha("Dust1"));
@@ -102,6 +104,7 @@ public class RoomRepairTests : Play
         Assert.False(State.check7);
         Assert.Equal(1f, Alpha("Web2"));
         Assert.Equal(-1.5f, Position("Tool1").x);
+        Assert.Equal(2, Engine.Output.Count(l => l.EndsWith("sound BrushSound plays")));
 
         Do("release\nwait 2\npress Tool2\nmove -3 -1.5 10\nwait 1");
         Assert.False(Printed("Starsparticles play"));
