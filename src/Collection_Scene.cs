@@ -6,6 +6,8 @@ using UnityEngine;
 /// </summary>
 public class Collection_Scene : MonoBehaviour
 {
+	// Set once the completion sound has played at 8.
+	bool completePlayed;
 
 	// Use this for initialization
 	void Start()
@@ -58,14 +60,17 @@ public class Collection_Scene : MonoBehaviour
 
 		}
 
-		// At 8 this runs every frame, replaying the sound and the button move until the scene
-		// changes.
+		// At 8 this runs every frame until the scene changes: the sound plays on the first of
+		// them, so it plays through, and the button move is restarted on each.
 		if (GameManager.Instance.counter == 8) {
 
 			AudioSource SOUNDS = GameObject.Find ("CompoleteSound").
 				GetComponent<AudioSource>();
 			
-			SOUNDS.Play ();
+			if (!completePlayed) {
+				SOUNDS.Play ();
+				completePlayed = true;
+			}
 
 			nextbtn();
 		}

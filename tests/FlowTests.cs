@@ -59,7 +59,8 @@ public class FlowTests : Play
         Assert.Equal(3, Times("sound CompoleteSound plays"));
         Do("tap T12 T12Action\nwait 1");
         Assert.Equal(4.37f, Position("next_button").x, 3);
-        Assert.True(Times("sound CompoleteSound plays") > 3);
+        Do("wait 1");
+        Assert.Equal(4, Times("sound CompoleteSound plays"));
         Assert.Equal(2, Application.loadedLevel);
     }
 
