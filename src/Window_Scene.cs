@@ -61,8 +61,9 @@ public class Window_Scene : MonoBehaviour {
 
 	public void moveout()
 	{
-		// Dragging comes back a second later whether or not both steps are done.
-		Invoke ("adddrag", 1f);
+		// Dragging comes back a second later while a step is left.
+		if (!GameManager.Instance.check1 || !GameManager.Instance.check2)
+			Invoke ("adddrag", 1f);
 		// Both steps must be done before the tube leaves and the repair plays.
 		if(GameManager.Instance.check1 && GameManager.Instance.check2)
 		{
