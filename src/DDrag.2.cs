@@ -6,7 +6,7 @@ public partial class DDrag : MonoBehaviour
 
     private Vector3 offset;
 
-    public static Vector2 setPosOnUP;
+    public static Vector3 setPosOnUP;
 
     public event Action ActionDownEvent;
 

@@ -10,7 +10,7 @@ public class Drag : MonoBehaviour
 
     private Vector3 offset;
 
-    public static Vector2 setPosOnUP;
+    public static Vector3 setPosOnUP;
 
     public event Action ActionDownEvent;
 

@@ -14,7 +14,7 @@ public class DragAlphaDEC : MonoBehaviour
 
     public float maxY;
 
-    public static Vector2 setPosOnUP;
+    public static Vector3 setPosOnUP;
 
     public string actionName;
 
