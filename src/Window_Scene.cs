@@ -61,9 +61,6 @@ public class Window_Scene : MonoBehaviour {
 
 	public void moveout()
 	{
-		// Dragging comes back a second later while a step is left.
-		if (!GameManager.Instance.check1 || !GameManager.Instance.check2)
-			Invoke ("adddrag", 1f);
 		// Both steps must be done before the tube leaves and the repair plays.
 		if(GameManager.Instance.check1 && GameManager.Instance.check2)
 		{
@@ -76,6 +73,11 @@ public class Window_Scene : MonoBehaviour {
 			// playstars runs only after the 2.2s delay and the 1.5s slide, so about 3.7s after
 			// this call.
 			iTween.MoveTo(GameObject.Find("Tube"), iTween.Hash("x",9.986209f,"y",-0.589676f, "time",1.5f, "easetype", iTween.EaseType.easeOutBack,"delay",2.2f,"oncomplete","playstars","oncompletetarget",gameObject));
+		}
+		else
+		{
+			// Dragging comes back a second later while a step is left.
+			Invoke ("adddrag", 1f);
 		}
 	}
 	void playstars()
