@@ -4,11 +4,21 @@ using Xunit;
 
 public class BoatPuzzleTests : Play
 {
-    static int Count(string text) { return Engine.Output.Count(l => l.Contains(text)); }
-
     static string Taps(string piece, params int[] numbers)
     {
         return string.Concat(numbers.Select(n => "tap " + piece + n + " " + piece + n + "Action\nwait 0.7\n"));
+    }
+
+    /// <summary>The last piece plays the stars' sound, and the next scene loads after a pause.</summary>
+    static void LastPieceStarsThenLoads(string piece, int level, int next)
+    {
+        int stars = Count("sound StarSound1 plays");
+        Do("tap " + piece + " " + piece + "Action\nwait 0.1");
+        Assert.Equal(stars + 1, Count("sound StarSound1 plays"));
+        Do("wait 0.8");
+        Assert.Equal(level, Application.loadedLevel);
+        Do("wait 0.2");
+        Assert.Equal(next, Application.loadedLevel);
     }
 
     [Theory]
@@ -42,13 +52,7 @@ public class BoatPuzzleTests : Play
         Do(Taps("B", 6) + "wait 1");
         Assert.Equal(1.54f, Position("B7").y, 4);
         Do(Taps("B", 7, 8, 9, 10, 11));
-        int stars = Count("sound StarSound1 plays");
-        Do("tap B12 B12Action\nwait 0.1");
-        Assert.Equal(stars + 1, Count("sound StarSound1 plays"));
-        Do("wait 0.8");
-        Assert.Equal(11, Application.loadedLevel);
-        Do("wait 0.2");
-        Assert.Equal(9, Application.loadedLevel);
+        LastPieceStarsThenLoads("B12", 11, 9);
     }
 
     [Fact]
@@ -64,13 +68,7 @@ public class BoatPuzzleTests : Play
         Do(Taps("B", 4, 5, 6, 7));
         Assert.Equal(1.93f, Position("B4").x, 4);
         Assert.Equal(0f, GameObject.Find("part1").transform.localScale.x);
-        int stars = Count("sound StarSound1 plays");
-        Do("tap B8 B8Action\nwait 0.1");
-        Assert.Equal(stars + 1, Count("sound StarSound1 plays"));
-        Do("wait 0.8");
-        Assert.Equal(15, Application.loadedLevel);
-        Do("wait 0.2");
-        Assert.Equal(12, Application.loadedLevel);
+        LastPieceStarsThenLoads("B8", 15, 12);
     }
 
     [Fact]

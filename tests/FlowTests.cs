@@ -15,8 +15,6 @@ public class FlowTests : Play
 
     static string Room(int n) { return "load 1\ntap room" + n + " Room_" + n + "Action\nwait 1.1\n"; }
 
-    static int Times(string text) { return Engine.Output.Count(l => l.Contains(text)); }
-
     [Fact]
     public void RoomChoiceStartsTheGameAndLoadsTheCollectionWithTheRoomKept()
     {
@@ -56,11 +54,11 @@ public class FlowTests : Play
         Do("tap T2 T2Action\ntap T3 T3Action\ntap T4 T4Action\nwait 1");
         Assert.Equal(7, State.counter);
         Assert.Equal(10f, Position("next_button").x);
-        Assert.Equal(3, Times("sound CompoleteSound plays"));
+        Assert.Equal(3, Count("sound CompoleteSound plays"));
         Do("tap T12 T12Action\nwait 1");
         Assert.Equal(4.37f, Position("next_button").x, 3);
         Do("wait 1");
-        Assert.Equal(4, Times("sound CompoleteSound plays"));
+        Assert.Equal(4, Count("sound CompoleteSound plays"));
         Assert.Equal(2, Application.loadedLevel);
     }
 
@@ -79,8 +77,8 @@ public class FlowTests : Play
         Assert.True(Printed("ad asked for: Chartboost ad"));
         Assert.True(Printed("GameAnalytics progression event Complete game score 1 sent"));
         Assert.Equal(new Vector3(1, 1, 1), GameObject.Find("BG3").transform.localScale);
-        Assert.Equal(2, Times("sound Final_Sound plays"));
-        Assert.Equal(2, Times("particles Final_Particles play"));
+        Assert.Equal(2, Count("sound Final_Sound plays"));
+        Assert.Equal(2, Count("particles Final_Particles play"));
         Do("tap Replay_button Replay_buttonAction\nwait 0.1");
         Assert.Equal(1, Application.loadedLevel);
         Do("load 12\ntap Home_button Home_buttonAction\nwait 0.1");

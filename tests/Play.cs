@@ -14,6 +14,8 @@ public abstract class Play
 
     protected static bool Printed(string text) { return Engine.Output.Any(l => l.Contains(text)); }
 
+    protected static int Count(string text) { return Engine.Output.Count(l => l.Contains(text)); }
+
     protected static GameManager State { get { return GameManager.Instance; } }
 
     protected static Vector3 Position(string name) { return GameObject.Find(name).transform.position; }

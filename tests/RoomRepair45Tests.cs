@@ -18,8 +18,8 @@ public class RoomRepair45Tests : Play
            "press Tool3\nmove 5 -1\nwait 3.1\nrelease\nwait 2.5\n" +
            "press Tool4\nmove 2 1\nrelease\nwait 1.5");
         // Each area's brushing starts once: a cleared area no longer answers the tool resting in it.
-        Assert.Equal(3, Engine.Output.Count(l => l.EndsWith("sound BrushSound plays")));
-        Assert.Equal(3, Engine.Output.Count(l => l.EndsWith("particles Brushparticles play")));
+        Assert.Equal(3, Count("sound BrushSound plays"));
+        Assert.Equal(3, Count("particles Brushparticles play"));
     }
 
     /// <summary>Drags each of these garbage pieces into the parked bin.</summary>

@@ -52,7 +52,7 @@ public class RoomRepairTests : Play
         Assert.True(State.check8 && State.check9 && State.check10);
         Assert.Equal(0f, Alpha("Mud") + Alpha("Mud2") + Alpha("Mud1"));
         // Each area's brushing starts once: a cleared area no longer answers the tool resting in it.
-        Assert.Equal(3, Engine.Output.Count(l => l.EndsWith("particles Brushparticles play")));
+        Assert.Equal(3, Count("particles Brushparticles play"));
 
         Do("press Tool3\nmove 2.5 0 10\nwait 3.2\nrelease\nwait 2.5");
         Assert.Equal(0f, Alpha("Dust") + Alpha("Dust1"));
@@ -69,7 +69,7 @@ public class RoomRepairTests : Play
         Assert.Equal(9.96f, Position("Tool4").x);
         Assert.NotNull(GameObject.Find("Next_Button").GetComponent<FrontArrowEffect>());
         Assert.True(Printed("ad asked for"));
-        Assert.Equal(5, Engine.Output.Count(l => l.EndsWith("particles Starsparticles play")));
+        Assert.Equal(5, Count("particles Starsparticles play"));
         Assert.True(Printed("sound Starsound plays"));
         Do("tap Next_Button Next_ButtonAction\nwait 0.1");
     }
@@ -104,7 +104,7 @@ public class RoomRepairTests : Play
         Assert.False(State.check7);
         Assert.Equal(1f, Alpha("Web2"));
         Assert.Equal(-1.5f, Position("Tool1").x);
-        Assert.Equal(2, Engine.Output.Count(l => l.EndsWith("sound BrushSound plays")));
+        Assert.Equal(2, Count("sound BrushSound plays"));
 
         Do("release\nwait 2\npress Tool2\nmove -3 -1.5 10\nwait 1");
         Assert.False(Printed("Starsparticles play"));

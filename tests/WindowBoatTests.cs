@@ -20,8 +20,6 @@ public class WindowBoatTests : Play
         "press Tool2\nmove -1.5 0 20\nrelease\nwait 3\npress Tool1\n";
     const string SprayCrack = "move 0 -3 20\nwait 3.2\nrelease\nwait 4\n";
 
-    static int Count(string text) { return Engine.Output.Count(l => l.Contains(text)); }
-
     static float ScaleX(string name) { return GameObject.Find(name).transform.localScale.x; }
 
     [Fact]
