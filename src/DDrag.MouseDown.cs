@@ -20,9 +20,6 @@ public partial class DDrag : MonoBehaviour {
 		// (2, 1, 0) and cursor mapping to (1.5, 1.2, 0) gives an offset of (0.5, -0.2, 0).
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 
-		Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-
-		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
 		// Captured before any branch runs, so it holds the position at the moment of the press.
 		// Nothing in this method moves the object.
 		setPosOnUP = gameObject.transform.position;

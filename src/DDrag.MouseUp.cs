@@ -18,9 +18,7 @@ public partial class DDrag : MonoBehaviour
     {
         // Every release snaps the object back to the shared static setPosOnUP, so the position
         // comes from whichever drag last wrote it.
-        base.gameObject.transform.position = DDrag.setPosOnUP;
-        Vector3 a = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
-        Vector3 a2 = Camera.main.ScreenToWorldPoint(a) + this.offset;
+        gameObject.transform.position = DDrag.setPosOnUP;
         // Scenes 4 to 8 handle Tool1, Tool2 and Tool3 the same way. Scene 8 also handles C12 and
         // C14. A tool name with no matching block only gets the snap-back and the up event.
         if (Application.loadedLevel == 4)
@@ -28,7 +26,7 @@ public partial class DDrag : MonoBehaviour
             // Tool1 release: restore scale 1, add ScaleBtnEffect12 and hide the first three guide
             // arrows. Each arrow keeps a white tint with alpha 0, so it is invisible but still in
             // the scene.
-            if (base.gameObject.transform.name == "Tool1")
+            if (gameObject.transform.name == "Tool1")
             {
                 // GameObject.Find matches by name and returns null for missing or inactive
                 // objects. Renaming any object used here causes a NullReferenceException on
@@ -44,7 +42,7 @@ public partial class DDrag : MonoBehaviour
             }
             // Tool2 release also stops Brushparticles, because its effect runs only while the tool
             // is held.
-            if (base.gameObject.transform.name == "Tool2")
+            if (gameObject.transform.name == "Tool2")
             {
                 GameObject.Find("Tool2").transform.localScale = new Vector3(1f, 1f, 1f);
                 GameObject.Find("Tool2").AddComponent<ScaleBtnEffect12>();
@@ -56,7 +54,7 @@ public partial class DDrag : MonoBehaviour
             }
             // Tool3 release also stops its sprite animation, so the tool rests on its current
             // frame instead of animating in place.
-            if (base.gameObject.transform.name == "Tool3")
+            if (gameObject.transform.name == "Tool3")
             {
                 // In this block the component is added before the scale is reset, the reverse of
                 // Tool1 and Tool2.
@@ -70,7 +68,7 @@ public partial class DDrag : MonoBehaviour
         }
         if (Application.loadedLevel == 5)
         {
-            if (base.gameObject.transform.name == "Tool1")
+            if (gameObject.transform.name == "Tool1")
             {
                 GameObject.Find("Tool1").transform.localScale = new Vector3(1f, 1f, 1f);
                 GameObject.Find("Tool1").AddComponent<ScaleBtnEffect12>();
@@ -79,7 +77,7 @@ public partial class DDrag : MonoBehaviour
                 GameObject.Find("Arrow2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
                 GameObject.Find("BrushSound").GetComponent<AudioSource>().Stop();
             }
-            if (base.gameObject.transform.name == "Tool2")
+            if (gameObject.transform.name == "Tool2")
             {
                 GameObject.Find("Tool2").transform.localScale = new Vector3(1f, 1f, 1f);
                 GameObject.Find("Tool2").AddComponent<ScaleBtnEffect12>();
@@ -89,7 +87,7 @@ public partial class DDrag : MonoBehaviour
                 GameObject.Find("BrushSound1").GetComponent<AudioSource>().Stop();
                 GameObject.Find("Brushparticles").GetComponent<ParticleSystem>().Stop();
             }
-            if (base.gameObject.transform.name == "Tool3")
+            if (gameObject.transform.name == "Tool3")
             {
                 GameObject.Find("Tool3").AddComponent<ScaleBtnEffect12>();
                 GameObject.Find("Tool3").transform.localScale = new Vector3(1f, 1f, 1f);
@@ -101,7 +99,7 @@ public partial class DDrag : MonoBehaviour
         }
         if (Application.loadedLevel == 6)
         {
-            if (base.gameObject.transform.name == "Tool1")
+            if (gameObject.transform.name == "Tool1")
             {
                 GameObject.Find("Tool1").transform.localScale = new Vector3(1f, 1f, 1f);
                 GameObject.Find("Tool1").AddComponent<ScaleBtnEffect12>();
@@ -110,7 +108,7 @@ public partial class DDrag : MonoBehaviour
                 GameObject.Find("Arrow2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
                 GameObject.Find("BrushSound").GetComponent<AudioSource>().Stop();
             }
-            if (base.gameObject.transform.name == "Tool2")
+            if (gameObject.transform.name == "Tool2")
             {
                 GameObject.Find("Tool2").transform.localScale = new Vector3(1f, 1f, 1f);
                 GameObject.Find("Tool2").AddComponent<ScaleBtnEffect12>();
@@ -120,7 +118,7 @@ public partial class DDrag : MonoBehaviour
                 GameObject.Find("BrushSound1").GetComponent<AudioSource>().Stop();
                 GameObject.Find("Brushparticles").GetComponent<ParticleSystem>().Stop();
             }
-            if (base.gameObject.transform.name == "Tool3")
+            if (gameObject.transform.name == "Tool3")
             {
                 GameObject.Find("Tool3").AddComponent<ScaleBtnEffect12>();
                 GameObject.Find("Tool3").transform.localScale = new Vector3(1f, 1f, 1f);
@@ -132,7 +130,7 @@ public partial class DDrag : MonoBehaviour
         }
         if (Application.loadedLevel == 7)
         {
-            if (base.gameObject.transform.name == "Tool1")
+            if (gameObject.transform.name == "Tool1")
             {
                 GameObject.Find("Tool1").transform.localScale = new Vector3(1f, 1f, 1f);
                 GameObject.Find("Tool1").AddComponent<ScaleBtnEffect12>();
@@ -141,7 +139,7 @@ public partial class DDrag : MonoBehaviour
                 GameObject.Find("Arrow2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
                 GameObject.Find("BrushSound").GetComponent<AudioSource>().Stop();
             }
-            if (base.gameObject.transform.name == "Tool2")
+            if (gameObject.transform.name == "Tool2")
             {
                 GameObject.Find("Tool2").transform.localScale = new Vector3(1f, 1f, 1f);
                 GameObject.Find("Tool2").AddComponent<ScaleBtnEffect12>();
@@ -151,7 +149,7 @@ public partial class DDrag : MonoBehaviour
                 GameObject.Find("BrushSound1").GetComponent<AudioSource>().Stop();
                 GameObject.Find("Brushparticles").GetComponent<ParticleSystem>().Stop();
             }
-            if (base.gameObject.transform.name == "Tool3")
+            if (gameObject.transform.name == "Tool3")
             {
                 GameObject.Find("Tool3").AddComponent<ScaleBtnEffect12>();
                 GameObject.Find("Tool3").transform.localScale = new Vector3(1f, 1f, 1f);
@@ -163,7 +161,7 @@ public partial class DDrag : MonoBehaviour
         }
         if (Application.loadedLevel == 8)
         {
-            if (base.gameObject.transform.name == "Tool1")
+            if (gameObject.transform.name == "Tool1")
             {
                 GameObject.Find("Tool1").transform.localScale = new Vector3(1f, 1f, 1f);
                 GameObject.Find("Tool1").AddComponent<ScaleBtnEffect12>();
@@ -174,7 +172,7 @@ public partial class DDrag : MonoBehaviour
             }
             // C12 and C14 stop the Arrow61 tween before hiding it. Otherwise the bobbing tween
             // keeps running on an invisible arrow.
-            if (base.gameObject.transform.name == "C12")
+            if (gameObject.transform.name == "C12")
             {
                 iTween.Stop(GameObject.Find("Arrow61"));
                 GameObject.Find("C12").AddComponent<ScaleBtnEffect12>();
@@ -184,7 +182,7 @@ public partial class DDrag : MonoBehaviour
                 GameManager.Instance.Test11 = true;
                 GameObject.Find("Arrow61").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
             }
-            if (base.gameObject.transform.name == "C14")
+            if (gameObject.transform.name == "C14")
             {
                 iTween.Stop(GameObject.Find("Arrow61"));
                 GameObject.Find("C14").AddComponent<ScaleBtnEffect12>();
@@ -192,7 +190,7 @@ public partial class DDrag : MonoBehaviour
                 GameManager.Instance.Test12 = true;
                 GameObject.Find("Arrow61").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
             }
-            if (base.gameObject.transform.name == "Tool2")
+            if (gameObject.transform.name == "Tool2")
             {
                 GameObject.Find("Tool2").transform.localScale = new Vector3(1f, 1f, 1f);
                 GameObject.Find("Tool2").AddComponent<ScaleBtnEffect12>();
@@ -202,7 +200,7 @@ public partial class DDrag : MonoBehaviour
                 GameObject.Find("BrushSound1").GetComponent<AudioSource>().Stop();
                 GameObject.Find("Brushparticles").GetComponent<ParticleSystem>().Stop();
             }
-            if (base.gameObject.transform.name == "Tool3")
+            if (gameObject.transform.name == "Tool3")
             {
                 GameObject.Find("Tool3").AddComponent<ScaleBtnEffect12>();
                 GameObject.Find("Tool3").transform.localScale = new Vector3(1f, 1f, 1f);
@@ -214,7 +212,7 @@ public partial class DDrag : MonoBehaviour
         }
         // In scene 9 only Glass is handled. GetComponent here only looks up ScaleBtnEffect12 and
         // does not add it.
-        if (Application.loadedLevel == 9 && base.gameObject.transform.name == "Glass")
+        if (Application.loadedLevel == 9 && gameObject.transform.name == "Glass")
         {
             GameObject.Find("Glass").transform.localScale = new Vector3(1f, 1f, 1f);
             GameObject.Find("Glass").GetComponent<ScaleBtnEffect12>();
@@ -222,7 +220,7 @@ public partial class DDrag : MonoBehaviour
         }
         if (Application.loadedLevel == 10)
         {
-            if (base.gameObject.transform.name == "Wood1")
+            if (gameObject.transform.name == "Wood1")
             {
                 GameObject.Find("Wood1").transform.localScale = new Vector3(1f, 1f, 1f);
                 GameObject.Find("Wood1").GetComponent<ScaleBtnEffect12>();
@@ -231,14 +229,14 @@ public partial class DDrag : MonoBehaviour
                 iTween.Stop(GameObject.Find("Arrow"));
                 GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
             }
-            if (base.gameObject.transform.name == "Tool4")
+            if (gameObject.transform.name == "Tool4")
             {
                 GameObject.Find("Tool4").transform.localScale = new Vector3(1f, 1f, 1f);
                 GameObject.Find("Tool4").GetComponent<ScaleBtnEffect12>();
                 iTween.Stop(GameObject.Find("Arrow"));
                 GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
             }
-            if (base.gameObject.transform.name == "Tool2")
+            if (gameObject.transform.name == "Tool2")
             {
                 GameObject.Find("Tool2").transform.localScale = new Vector3(1f, 1f, 1f);
                 GameObject.Find("Tool2").GetComponent<ScaleBtnEffect12>();

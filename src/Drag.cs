@@ -22,38 +22,37 @@ public class Drag : MonoBehaviour
     {
         // The offset keeps the grab point under the pointer, so the item does not jump to centre
         // on the cursor.
-        this.offset = base.gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z));
-        Vector3 a = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
-        Vector3 a2 = Camera.main.ScreenToWorldPoint(a);
+        offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
+        Vector3 pointer = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
         // The start position is stored in a static, so all Drag instances share it. OnMouseUp
         // returns the item here.
-        Drag.setPosOnUP = base.gameObject.transform.position;
+        Drag.setPosOnUP = gameObject.transform.position;
         if (Application.loadedLevel == 6)
         {
             // In scene 6, picking up any of number1 to number4 hides the hint hand by setting its
             // alpha to 0.
-            if (base.gameObject.name == "number1")
+            if (gameObject.name == "number1")
             {
                 GameObject.Find("hand").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
             }
-            if (base.gameObject.name == "number2")
+            if (gameObject.name == "number2")
             {
                 GameObject.Find("hand").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
             }
-            if (base.gameObject.name == "number3")
+            if (gameObject.name == "number3")
             {
                 GameObject.Find("hand").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
             }
-            if (base.gameObject.name == "number4")
+            if (gameObject.name == "number4")
             {
                 GameObject.Find("hand").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
             }
             // The wire spark only starts if the pointer, in world space, lies strictly inside this
             // object's renderer bounds when pressed and the matching Done flag is still false. A
             // pointer on the edge does not count.
-            if (base.gameObject.transform.name == "Rect1")
+            if (gameObject.transform.name == "Rect1")
             {
-                if (a2.x > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x && a2.x < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.x && a2.y > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.y && a2.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y && !GameManager.Instance.isBlackWireDone)
+                if (pointer.x > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x && pointer.x < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.x && pointer.y > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.y && pointer.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y && !GameManager.Instance.isBlackWireDone)
                 {
                     GameObject.Find("electric1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
                     GameObject.Find("electric1").GetComponent<tk2dSpriteAnimator>().Play();
@@ -65,9 +64,9 @@ public class Drag : MonoBehaviour
             }
             // Rect3, Rect5 and Rect7 repeat the Rect1 check with their own spark object, Done flag
             // and isBlackWire flag. All of them share wiressound.
-            if (base.gameObject.transform.name == "Rect3")
+            if (gameObject.transform.name == "Rect3")
             {
-                if (a2.x > GameObject.Find("Rect3").GetComponent<Renderer>().bounds.min.x && a2.x < GameObject.Find("Rect3").GetComponent<Renderer>().bounds.max.x && a2.y > GameObject.Find("Rect3").GetComponent<Renderer>().bounds.min.y && a2.y < GameObject.Find("Rect3").GetComponent<Renderer>().bounds.max.y && !GameManager.Instance.isBlackWireDone1)
+                if (pointer.x > GameObject.Find("Rect3").GetComponent<Renderer>().bounds.min.x && pointer.x < GameObject.Find("Rect3").GetComponent<Renderer>().bounds.max.x && pointer.y > GameObject.Find("Rect3").GetComponent<Renderer>().bounds.min.y && pointer.y < GameObject.Find("Rect3").GetComponent<Renderer>().bounds.max.y && !GameManager.Instance.isBlackWireDone1)
                 {
                     GameObject.Find("electric2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
                     GameObject.Find("electric2").GetComponent<tk2dSpriteAnimator>().Play();
@@ -75,9 +74,9 @@ public class Drag : MonoBehaviour
                     GameManager.Instance.isBlackWire1 = true;
                 }
             }
-            if (base.gameObject.transform.name == "Rect5")
+            if (gameObject.transform.name == "Rect5")
             {
-                if (a2.x > GameObject.Find("Rect5").GetComponent<Renderer>().bounds.min.x && a2.x < GameObject.Find("Rect5").GetComponent<Renderer>().bounds.max.x && a2.y > GameObject.Find("Rect5").GetComponent<Renderer>().bounds.min.y && a2.y < GameObject.Find("Rect5").GetComponent<Renderer>().bounds.max.y && !GameManager.Instance.isBlackWireDone2)
+                if (pointer.x > GameObject.Find("Rect5").GetComponent<Renderer>().bounds.min.x && pointer.x < GameObject.Find("Rect5").GetComponent<Renderer>().bounds.max.x && pointer.y > GameObject.Find("Rect5").GetComponent<Renderer>().bounds.min.y && pointer.y < GameObject.Find("Rect5").GetComponent<Renderer>().bounds.max.y && !GameManager.Instance.isBlackWireDone2)
                 {
                     GameObject.Find("electric3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
                     GameObject.Find("electric3").GetComponent<tk2dSpriteAnimator>().Play();
@@ -85,9 +84,9 @@ public class Drag : MonoBehaviour
                     GameManager.Instance.isBlackWire2 = true;
                 }
             }
-            if (base.gameObject.transform.name == "Rect7")
+            if (gameObject.transform.name == "Rect7")
             {
-                if (a2.x > GameObject.Find("Rect7").GetComponent<Renderer>().bounds.min.x && a2.x < GameObject.Find("Rect7").GetComponent<Renderer>().bounds.max.x && a2.y > GameObject.Find("Rect7").GetComponent<Renderer>().bounds.min.y && a2.y < GameObject.Find("Rect7").GetComponent<Renderer>().bounds.max.y && !GameManager.Instance.isBlackWireDone3)
+                if (pointer.x > GameObject.Find("Rect7").GetComponent<Renderer>().bounds.min.x && pointer.x < GameObject.Find("Rect7").GetComponent<Renderer>().bounds.max.x && pointer.y > GameObject.Find("Rect7").GetComponent<Renderer>().bounds.min.y && pointer.y < GameObject.Find("Rect7").GetComponent<Renderer>().bounds.max.y && !GameManager.Instance.isBlackWireDone3)
                 {
                     GameObject.Find("electric4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
                     GameObject.Find("electric4").GetComponent<tk2dSpriteAnimator>().Play();
@@ -96,35 +95,31 @@ public class Drag : MonoBehaviour
                 }
             }
         }
-        if (this.ActionDownEvent != null)
+        if (ActionDownEvent != null)
         {
-            this.ActionDownEvent();
+            ActionDownEvent();
         }
     }
 
     private void OnMouseDrag()
     {
-        Vector3 a = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
-        Vector3 a2 = Camera.main.ScreenToWorldPoint(a) + this.offset;
-        Vector3 a3 = Camera.main.ScreenToWorldPoint(a);
+        Vector3 curPosition = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z)) + offset;
         // Frame1 takes the drag events but never moves with the pointer.
-        if (base.gameObject.transform.name != "Frame1")
+        if (gameObject.transform.name != "Frame1")
         {
-            base.gameObject.transform.position = a2;
+            gameObject.transform.position = curPosition;
         }
-        if (this.ActionMoveEvent != null)
+        if (ActionMoveEvent != null)
         {
-            this.ActionMoveEvent();
+            ActionMoveEvent();
         }
     }
 
     private void OnMouseUp()
     {
-        Vector3 a = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
-        Vector3 a2 = Camera.main.ScreenToWorldPoint(a);
         // Restores the cursor, since DragAlphaDEC hides it while dragging.
         Cursor.visible = true;
-        base.gameObject.transform.position = Drag.setPosOnUP;
+        gameObject.transform.position = Drag.setPosOnUP;
         // In scene 6 all four sparks stop on every release, whichever wire was held, and are
         // hidden with alpha 0.
         if (Application.loadedLevel == 6)
@@ -139,9 +134,9 @@ public class Drag : MonoBehaviour
             GameObject.Find("electric4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
             GameObject.Find("wiressound").GetComponent<AudioSource>().Stop();
         }
-        if (this.ActionUpEvent != null)
+        if (ActionUpEvent != null)
         {
-            this.ActionUpEvent();
+            ActionUpEvent();
         }
     }
 }

@@ -46,71 +46,70 @@ public class DragAlphaDEC : MonoBehaviour
     {
         // The dragged item draws at order 20 and its stars at 200, so both stay above the scene
         // while dragging. OnMouseUp sets the item back to 10 but leaves the stars at 200.
-        base.gameObject.transform.GetComponent<Renderer>().sortingOrder = 20;
-        this.stars.transform.GetComponent<Renderer>().sortingOrder = 200;
-        this.offset = base.gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z));
+        gameObject.transform.GetComponent<Renderer>().sortingOrder = 20;
+        stars.transform.GetComponent<Renderer>().sortingOrder = 200;
+        offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
         Cursor.visible = false;
-        DragAlphaDEC.setPosOnUP = base.gameObject.transform.position;
-        if (this.ActionDownEvent != null)
+        DragAlphaDEC.setPosOnUP = gameObject.transform.position;
+        if (ActionDownEvent != null)
         {
-            this.ActionDownEvent();
+            ActionDownEvent();
         }
     }
 
     private void OnMouseDrag()
     {
-        Vector3 a = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
-        Vector3 position = Camera.main.ScreenToWorldPoint(a) + this.offset;
-        base.transform.position = position;
+        Vector3 position = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z)) + offset;
+        transform.position = position;
         // The item's own position, not the pointer, must be strictly inside the min/max box. After
         // chk is set, dragging no longer fades.
-        if (base.gameObject.transform.position.x > this.minX && base.gameObject.transform.position.y > this.minY && base.gameObject.transform.position.x < this.maxX && base.gameObject.transform.position.y < this.maxY && !this.chk)
+        if (gameObject.transform.position.x > minX && gameObject.transform.position.y > minY && gameObject.transform.position.x < maxX && gameObject.transform.position.y < maxY && !chk)
         {
             // Each drag frame inside the box adds 0.005, so about 200 frames are needed before the
             // action fires. alphaVar does not reset on release, so progress carries over between
             // drags.
-            if (this.alphaVar > 1f)
+            if (alphaVar > 1f)
             {
-                this.chk = true;
-                this.sound.Stop();
-                this.stars.Play();
+                chk = true;
+                sound.Stop();
+                stars.Play();
                 // Clamping to 1 keeps the stored value in range. The sprite is left at its last
                 // alpha near 0.
-                this.alphaVar = 1f;
+                alphaVar = 1f;
                 // SendMessage expects a receiver method with this name on targetObject. Without
                 // one, Unity logs an error.
-                if (this.targetObject != null && this.actionName != string.Empty)
+                if (targetObject != null && actionName != string.Empty)
                 {
-                    this.targetObject.SendMessage(this.actionName);
+                    targetObject.SendMessage(actionName);
                 }
             }
             else
             {
-                this.alphaVar += 0.005f;
-                if (!this.sound.isPlaying)
+                alphaVar += 0.005f;
+                if (!sound.isPlaying)
                 {
-                    this.sound.Play();
+                    sound.Play();
                 }
                 // The white tint is kept and only alpha falls, from 1 to 1 - alphaVar, e.g. 0.5
                 // after 100 frames.
-                this.spr.transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f - this.alphaVar);
+                spr.transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f - alphaVar);
             }
         }
-        if (this.ActionMoveEvent != null)
+        if (ActionMoveEvent != null)
         {
-            this.ActionMoveEvent();
+            ActionMoveEvent();
         }
     }
 
     private void OnMouseUp()
     {
-        base.gameObject.transform.GetComponent<Renderer>().sortingOrder = 10;
+        gameObject.transform.GetComponent<Renderer>().sortingOrder = 10;
         Cursor.visible = true;
         // Snaps back to the position saved on press. The static is shared by every DragAlphaDEC.
-        base.gameObject.transform.position = DragAlphaDEC.setPosOnUP;
-        if (this.ActionUpEvent != null)
+        gameObject.transform.position = DragAlphaDEC.setPosOnUP;
+        if (ActionUpEvent != null)
         {
-            this.ActionUpEvent();
+            ActionUpEvent();
         }
     }
 }
