@@ -52,75 +52,15 @@ public class BedPuzzle2_scene : MonoBehaviour
         GameManager.Instance.check29 = false;
         // Counter is the number of taps so far. Each BnAction adds one, and Update reads it to add
         // more pieces at 3 and move on at 8.
-        this.Counter = 0;
+        Counter = 0;
         // The six first pieces slide to their resting rows with easeOutBack, so each overshoots a
         // little and settles. Only y is given, so x stays as placed in the scene.
-        iTween.MoveTo(GameObject.Find("B6"), iTween.Hash(new object[]
-        {
-            "y",
-            1.54f,
-            "time",
-            1f,
-            "easetype",
-            iTween.EaseType.easeOutBack,
-            "delay",
-            0.1f
-        }));
-        iTween.MoveTo(GameObject.Find("B5"), iTween.Hash(new object[]
-        {
-            "y",
-            0.61f,
-            "time",
-            1f,
-            "easetype",
-            iTween.EaseType.easeOutBack,
-            "delay",
-            0.1f
-        }));
-        iTween.MoveTo(GameObject.Find("B4"), iTween.Hash(new object[]
-        {
-            "y",
-            -0.27f,
-            "time",
-            1f,
-            "easetype",
-            iTween.EaseType.easeOutBack,
-            "delay",
-            0.1f
-        }));
-        iTween.MoveTo(GameObject.Find("B3"), iTween.Hash(new object[]
-        {
-            "y",
-            -1.13f,
-            "time",
-            1f,
-            "easetype",
-            iTween.EaseType.easeOutBack,
-            "delay",
-            0.1f
-        }));
-        iTween.MoveTo(GameObject.Find("B2"), iTween.Hash(new object[]
-        {
-            "y",
-            -1.84f,
-            "time",
-            1f,
-            "easetype",
-            iTween.EaseType.easeOutBack,
-            "delay",
-            0.1f
-        }));
-        iTween.MoveTo(GameObject.Find("B1"), iTween.Hash(new object[]
-        {
-            "y",
-            -2.48f,
-            "time",
-            1f,
-            "easetype",
-            iTween.EaseType.easeOutBack,
-            "delay",
-            0.1f
-        }));
+        iTween.MoveTo(GameObject.Find("B6"), iTween.Hash("y", 1.54f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f));
+        iTween.MoveTo(GameObject.Find("B5"), iTween.Hash("y", 0.61f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f));
+        iTween.MoveTo(GameObject.Find("B4"), iTween.Hash("y", -0.27f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f));
+        iTween.MoveTo(GameObject.Find("B3"), iTween.Hash("y", -1.13f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f));
+        iTween.MoveTo(GameObject.Find("B2"), iTween.Hash("y", -1.84f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f));
+        iTween.MoveTo(GameObject.Find("B1"), iTween.Hash("y", -2.48f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f));
     }
 
     private void B1Action()
@@ -131,40 +71,12 @@ public class BedPuzzle2_scene : MonoBehaviour
         // Disabling the button before counting is what keeps one piece from adding more than one
         // tap to Counter.
         GameObject.Find("B1").GetComponent<tk2dButton>().enabled = false;
-        iTween.MoveTo(GameObject.Find("B1"), iTween.Hash(new object[]
-        {
-            "x",
-            -0.59f,
-            "y",
-            -0.34f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f
-        }));
+        iTween.MoveTo(GameObject.Find("B1"), iTween.Hash("x", -0.59f, "y", -0.34f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f));
         // The scale tween takes the same 0.5 s plus 0.1 s as the move, so its oncomplete fires
         // when the piece arrives. That callback hides the matching part of the bed and plays the
         // burst.
-        iTween.ScaleTo(GameObject.Find("B1"), iTween.Hash(new object[]
-        {
-            "x",
-            1f,
-            "y",
-            1f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f,
-            "oncomplete",
-            "scalezero",
-            "oncompletetarget",
-            base.gameObject
-        }));
-        this.Counter++;
+        iTween.ScaleTo(GameObject.Find("B1"), iTween.Hash("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f, "oncomplete", "scalezero", "oncompletetarget", gameObject));
+        Counter++;
     }
 
     /// <summary>
@@ -184,38 +96,10 @@ public class BedPuzzle2_scene : MonoBehaviour
     {
         iTween.Stop(GameObject.Find("B2"));
         GameObject.Find("B2").GetComponent<tk2dButton>().enabled = false;
-        iTween.MoveTo(GameObject.Find("B2"), iTween.Hash(new object[]
-        {
-            "x",
-            -0.5251434f,
-            "y",
-            -1.31f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f
-        }));
+        iTween.MoveTo(GameObject.Find("B2"), iTween.Hash("x", -0.5251434f, "y", -1.31f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f));
         // B2 ends at x 0.98 rather than 1, a slight squash to fit its place on the picture.
-        iTween.ScaleTo(GameObject.Find("B2"), iTween.Hash(new object[]
-        {
-            "x",
-            0.98f,
-            "y",
-            1f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f,
-            "oncomplete",
-            "scalezero1",
-            "oncompletetarget",
-            base.gameObject
-        }));
-        this.Counter++;
+        iTween.ScaleTo(GameObject.Find("B2"), iTween.Hash("x", 0.98f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f, "oncomplete", "scalezero1", "oncompletetarget", gameObject));
+        Counter++;
     }
 
     private void scalezero1()
@@ -230,37 +114,9 @@ public class BedPuzzle2_scene : MonoBehaviour
     {
         iTween.Stop(GameObject.Find("B3"));
         GameObject.Find("B3").GetComponent<tk2dButton>().enabled = false;
-        iTween.MoveTo(GameObject.Find("B3"), iTween.Hash(new object[]
-        {
-            "x",
-            -0.48f,
-            "y",
-            0.3553314f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f
-        }));
-        iTween.ScaleTo(GameObject.Find("B3"), iTween.Hash(new object[]
-        {
-            "x",
-            1f,
-            "y",
-            1f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f,
-            "oncomplete",
-            "scalezero2",
-            "oncompletetarget",
-            base.gameObject
-        }));
-        this.Counter++;
+        iTween.MoveTo(GameObject.Find("B3"), iTween.Hash("x", -0.48f, "y", 0.3553314f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f));
+        iTween.ScaleTo(GameObject.Find("B3"), iTween.Hash("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f, "oncomplete", "scalezero2", "oncompletetarget", gameObject));
+        Counter++;
     }
 
     private void scalezero2()
@@ -278,37 +134,9 @@ public class BedPuzzle2_scene : MonoBehaviour
     {
         iTween.Stop(GameObject.Find("B4"));
         GameObject.Find("B4").GetComponent<tk2dButton>().enabled = false;
-        iTween.MoveTo(GameObject.Find("B4"), iTween.Hash(new object[]
-        {
-            "x",
-            1.93f,
-            "y",
-            -1.66f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f
-        }));
-        iTween.ScaleTo(GameObject.Find("B4"), iTween.Hash(new object[]
-        {
-            "x",
-            1f,
-            "y",
-            1f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f,
-            "oncomplete",
-            "scalezero3",
-            "oncompletetarget",
-            base.gameObject
-        }));
-        this.Counter++;
+        iTween.MoveTo(GameObject.Find("B4"), iTween.Hash("x", 1.93f, "y", -1.66f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f));
+        iTween.ScaleTo(GameObject.Find("B4"), iTween.Hash("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f, "oncomplete", "scalezero3", "oncompletetarget", gameObject));
+        Counter++;
     }
 
     private void scalezero3()
@@ -323,37 +151,9 @@ public class BedPuzzle2_scene : MonoBehaviour
     {
         iTween.Stop(GameObject.Find("B5"));
         GameObject.Find("B5").GetComponent<tk2dButton>().enabled = false;
-        iTween.MoveTo(GameObject.Find("B5"), iTween.Hash(new object[]
-        {
-            "x",
-            1.206361f,
-            "y",
-            0.09206522f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f
-        }));
-        iTween.ScaleTo(GameObject.Find("B5"), iTween.Hash(new object[]
-        {
-            "x",
-            1f,
-            "y",
-            1f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f,
-            "oncomplete",
-            "scalezero4",
-            "oncompletetarget",
-            base.gameObject
-        }));
-        this.Counter++;
+        iTween.MoveTo(GameObject.Find("B5"), iTween.Hash("x", 1.206361f, "y", 0.09206522f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f));
+        iTween.ScaleTo(GameObject.Find("B5"), iTween.Hash("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f, "oncomplete", "scalezero4", "oncompletetarget", gameObject));
+        Counter++;
     }
 
     private void scalezero4()
@@ -368,37 +168,9 @@ public class BedPuzzle2_scene : MonoBehaviour
     {
         iTween.Stop(GameObject.Find("B6"));
         GameObject.Find("B6").GetComponent<tk2dButton>().enabled = false;
-        iTween.MoveTo(GameObject.Find("B6"), iTween.Hash(new object[]
-        {
-            "x",
-            -0.36f,
-            "y",
-            0.13f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f
-        }));
-        iTween.ScaleTo(GameObject.Find("B6"), iTween.Hash(new object[]
-        {
-            "x",
-            1f,
-            "y",
-            1f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f,
-            "oncomplete",
-            "scalezero5",
-            "oncompletetarget",
-            base.gameObject
-        }));
-        this.Counter++;
+        iTween.MoveTo(GameObject.Find("B6"), iTween.Hash("x", -0.36f, "y", 0.13f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f));
+        iTween.ScaleTo(GameObject.Find("B6"), iTween.Hash("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f, "oncomplete", "scalezero5", "oncompletetarget", gameObject));
+        Counter++;
     }
 
     private void scalezero5()
@@ -415,32 +187,12 @@ public class BedPuzzle2_scene : MonoBehaviour
         // even while Counter stays at 3. Start clears check16, which makes the block live again
         // each time the scene loads. If a tap landed between 3 and the check, Counter would pass 3
         // in one frame and this block would never run, because only an exact match fires it.
-        if (this.Counter == 3 && !GameManager.Instance.check16)
+        if (Counter == 3 && !GameManager.Instance.check16)
         {
             // B7 and B8 are the only extra pieces slid in here. Their target rows, -1.41 and
             // -2.48, reuse heights the first pieces used.
-            iTween.MoveTo(GameObject.Find("B7"), iTween.Hash(new object[]
-            {
-                "y",
-                -1.41f,
-                "time",
-                1f,
-                "easetype",
-                iTween.EaseType.easeOutBack,
-                "delay",
-                0.1f
-            }));
-            iTween.MoveTo(GameObject.Find("B8"), iTween.Hash(new object[]
-            {
-                "y",
-                -2.48f,
-                "time",
-                1f,
-                "easetype",
-                iTween.EaseType.easeOutBack,
-                "delay",
-                0.1f
-            }));
+            iTween.MoveTo(GameObject.Find("B7"), iTween.Hash("y", -1.41f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f));
+            iTween.MoveTo(GameObject.Find("B8"), iTween.Hash("y", -2.48f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f));
             // Turns B4 to B6 back on at the third tap. For this to matter, those buttons must be
             // off until now in the scene setup, since Start never disables them.
             GameObject.Find("B4").GetComponent<tk2dButton>().enabled = true;
@@ -450,7 +202,7 @@ public class BedPuzzle2_scene : MonoBehaviour
         }
         // Fires once when Counter reaches exactly 8, guarded by check17 in the same way as the
         // third-tap block. A count that skipped past 8 would never load the next level.
-        if (this.Counter == 8 && !GameManager.Instance.check17)
+        if (Counter == 8 && !GameManager.Instance.check17)
         {
             // The final burst plays alongside the one from the last piece's own callback, just
             // before the scene changes.
@@ -460,7 +212,7 @@ public class BedPuzzle2_scene : MonoBehaviour
             // The one-second delay lets the last burst and sound play before the scene is
             // replaced. Invoke looks up the method by name, so renaming nextscenne would quietly
             // stop the level change.
-            base.Invoke("nextscenne", 1f);
+            Invoke("nextscenne", 1f);
             GameManager.Instance.check17 = true;
         }
     }
@@ -476,37 +228,9 @@ public class BedPuzzle2_scene : MonoBehaviour
     {
         iTween.Stop(GameObject.Find("B7"));
         GameObject.Find("B7").GetComponent<tk2dButton>().enabled = false;
-        iTween.MoveTo(GameObject.Find("B7"), iTween.Hash(new object[]
-        {
-            "x",
-            -0.4945505f,
-            "y",
-            -0.5193599f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f
-        }));
-        iTween.ScaleTo(GameObject.Find("B7"), iTween.Hash(new object[]
-        {
-            "x",
-            1f,
-            "y",
-            1f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f,
-            "oncomplete",
-            "scalezero6",
-            "oncompletetarget",
-            base.gameObject
-        }));
-        this.Counter++;
+        iTween.MoveTo(GameObject.Find("B7"), iTween.Hash("x", -0.4945505f, "y", -0.5193599f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f));
+        iTween.ScaleTo(GameObject.Find("B7"), iTween.Hash("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f, "oncomplete", "scalezero6", "oncompletetarget", gameObject));
+        Counter++;
     }
 
     private void scalezero6()
@@ -521,37 +245,9 @@ public class BedPuzzle2_scene : MonoBehaviour
     {
         iTween.Stop(GameObject.Find("B8"));
         GameObject.Find("B8").GetComponent<tk2dButton>().enabled = false;
-        iTween.MoveTo(GameObject.Find("B8"), iTween.Hash(new object[]
-        {
-            "x",
-            -0.54f,
-            "y",
-            -0.66f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f
-        }));
-        iTween.ScaleTo(GameObject.Find("B8"), iTween.Hash(new object[]
-        {
-            "x",
-            1f,
-            "y",
-            1f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f,
-            "oncomplete",
-            "scalezero7",
-            "oncompletetarget",
-            base.gameObject
-        }));
-        this.Counter++;
+        iTween.MoveTo(GameObject.Find("B8"), iTween.Hash("x", -0.54f, "y", -0.66f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f));
+        iTween.ScaleTo(GameObject.Find("B8"), iTween.Hash("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f, "oncomplete", "scalezero7", "oncompletetarget", gameObject));
+        Counter++;
     }
 
     private void scalezero7()
@@ -571,37 +267,9 @@ public class BedPuzzle2_scene : MonoBehaviour
     {
         iTween.Stop(GameObject.Find("B9"));
         GameObject.Find("B9").GetComponent<tk2dButton>().enabled = false;
-        iTween.MoveTo(GameObject.Find("B9"), iTween.Hash(new object[]
-        {
-            "x",
-            1.280306f,
-            "y",
-            -0.06685001f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f
-        }));
-        iTween.ScaleTo(GameObject.Find("B9"), iTween.Hash(new object[]
-        {
-            "x",
-            1f,
-            "y",
-            1f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f,
-            "oncomplete",
-            "scalezero8",
-            "oncompletetarget",
-            base.gameObject
-        }));
-        this.Counter++;
+        iTween.MoveTo(GameObject.Find("B9"), iTween.Hash("x", 1.280306f, "y", -0.06685001f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f));
+        iTween.ScaleTo(GameObject.Find("B9"), iTween.Hash("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f, "oncomplete", "scalezero8", "oncompletetarget", gameObject));
+        Counter++;
     }
 
     private void scalezero8()
@@ -616,37 +284,9 @@ public class BedPuzzle2_scene : MonoBehaviour
     {
         iTween.Stop(GameObject.Find("B10"));
         GameObject.Find("B10").GetComponent<tk2dButton>().enabled = false;
-        iTween.MoveTo(GameObject.Find("B10"), iTween.Hash(new object[]
-        {
-            "x",
-            -0.55f,
-            "y",
-            -0.06685001f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f
-        }));
-        iTween.ScaleTo(GameObject.Find("B10"), iTween.Hash(new object[]
-        {
-            "x",
-            1f,
-            "y",
-            1f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f,
-            "oncomplete",
-            "scalezero9",
-            "oncompletetarget",
-            base.gameObject
-        }));
-        this.Counter++;
+        iTween.MoveTo(GameObject.Find("B10"), iTween.Hash("x", -0.55f, "y", -0.06685001f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f));
+        iTween.ScaleTo(GameObject.Find("B10"), iTween.Hash("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f, "oncomplete", "scalezero9", "oncompletetarget", gameObject));
+        Counter++;
     }
 
     private void scalezero9()
@@ -661,38 +301,10 @@ public class BedPuzzle2_scene : MonoBehaviour
     {
         iTween.Stop(GameObject.Find("B11"));
         GameObject.Find("B11").GetComponent<tk2dButton>().enabled = false;
-        iTween.MoveTo(GameObject.Find("B11"), iTween.Hash(new object[]
-        {
-            "x",
-            -0.54f,
-            "y",
-            -0.4f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f
-        }));
+        iTween.MoveTo(GameObject.Find("B11"), iTween.Hash("x", -0.54f, "y", -0.4f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f));
         // B11 ends at y 0.6 instead of 1, so it lands squashed vertically.
-        iTween.ScaleTo(GameObject.Find("B11"), iTween.Hash(new object[]
-        {
-            "x",
-            1f,
-            "y",
-            0.6f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f,
-            "oncomplete",
-            "scalezero10",
-            "oncompletetarget",
-            base.gameObject
-        }));
-        this.Counter++;
+        iTween.ScaleTo(GameObject.Find("B11"), iTween.Hash("x", 1f, "y", 0.6f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f, "oncomplete", "scalezero10", "oncompletetarget", gameObject));
+        Counter++;
     }
 
     private void scalezero10()
@@ -707,37 +319,9 @@ public class BedPuzzle2_scene : MonoBehaviour
     {
         iTween.Stop(GameObject.Find("B12"));
         GameObject.Find("B12").GetComponent<tk2dButton>().enabled = false;
-        iTween.MoveTo(GameObject.Find("B12"), iTween.Hash(new object[]
-        {
-            "x",
-            -0.5393929f,
-            "y",
-            -0.4674982f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f
-        }));
-        iTween.ScaleTo(GameObject.Find("B12"), iTween.Hash(new object[]
-        {
-            "x",
-            1f,
-            "y",
-            1f,
-            "time",
-            0.5f,
-            "easetype",
-            iTween.EaseType.linear,
-            "delay",
-            0.1f,
-            "oncomplete",
-            "scalezero11",
-            "oncompletetarget",
-            base.gameObject
-        }));
-        this.Counter++;
+        iTween.MoveTo(GameObject.Find("B12"), iTween.Hash("x", -0.5393929f, "y", -0.4674982f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f));
+        iTween.ScaleTo(GameObject.Find("B12"), iTween.Hash("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear, "delay", 0.1f, "oncomplete", "scalezero11", "oncompletetarget", gameObject));
+        Counter++;
     }
 
     private void scalezero11()

@@ -7,16 +7,6 @@ public class FrontArrowEffect : MonoBehaviour
 {
     private void Start()
     {
-        iTween.MoveTo(base.gameObject, iTween.Hash(new object[]
-        {
-            "x",
-            base.gameObject.transform.position.x + 0.2f,
-            "easeType",
-            iTween.EaseType.easeOutSine,
-            "time",
-            0.5f,
-            "loopType",
-            iTween.LoopType.pingPong
-        }));
+        iTween.MoveTo(gameObject, iTween.Hash("x", gameObject.transform.position.x + 0.2f, "easeType", iTween.EaseType.easeOutSine, "time", 0.5f, "loopType", iTween.LoopType.pingPong));
     }
 }

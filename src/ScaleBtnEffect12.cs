@@ -7,18 +7,6 @@ public class ScaleBtnEffect12 : MonoBehaviour
 {
     private void Start()
     {
-        iTween.ScaleTo(base.gameObject, iTween.Hash(new object[]
-        {
-            "x",
-            base.gameObject.transform.localScale.x * 1.1f,
-            "y",
-            base.gameObject.transform.localScale.y * 1.1f,
-            "easeType",
-            iTween.EaseType.linear,
-            "time",
-            0.5f,
-            "loopType",
-            iTween.LoopType.pingPong
-        }));
+        iTween.ScaleTo(gameObject, iTween.Hash("x", gameObject.transform.localScale.x * 1.1f, "y", gameObject.transform.localScale.y * 1.1f, "easeType", iTween.EaseType.linear, "time", 0.5f, "loopType", iTween.LoopType.pingPong));
     }
 }

@@ -11,18 +11,18 @@ public class jellyEffect : MonoBehaviour
 
     private void Start()
     {
-        this.restScale = base.gameObject.transform.localScale;
+        restScale = gameObject.transform.localScale;
     }
 
     private void Update()
     {
-        this.phase += 0.25f;
-        float wobble = 0.08f * (float)System.Math.Sin(this.phase);
-        base.gameObject.transform.localScale = new Vector3(this.restScale.x * (1f + wobble), this.restScale.y * (1f - wobble), this.restScale.z);
+        phase += 0.25f;
+        float wobble = 0.08f * (float)System.Math.Sin(phase);
+        gameObject.transform.localScale = new Vector3(restScale.x * (1f + wobble), restScale.y * (1f - wobble), restScale.z);
     }
 
     private void OnDestroy()
     {
-        base.gameObject.transform.localScale = this.restScale;
+        gameObject.transform.localScale = restScale;
     }
 }
