@@ -64,11 +64,8 @@ public class Collection_Scene : MonoBehaviour
 		// them, so it plays through, and the button move is restarted on each.
 		if (GameManager.Instance.counter == 8) {
 
-			AudioSource SOUNDS = GameObject.Find ("CompoleteSound").
-				GetComponent<AudioSource>();
-			
 			if (!completePlayed) {
-				SOUNDS.Play ();
+				GameObject.Find ("CompoleteSound").GetComponent<AudioSource>().Play ();
 				completePlayed = true;
 			}
 
@@ -149,7 +146,7 @@ public class Collection_Scene : MonoBehaviour
 		Destroy(GameObject.Find("T2").GetComponent<iTween>());
 
 		GameObject.Find ("T2").GetComponent<tk2dButton>().enabled = false;
-		((GameObject.Find ("T2"))).transform.localScale =
+		GameObject.Find ("T2").transform.localScale =
 			new Vector3(0f, 0f, 0f);
 		Destroy(GameObject.Find ("T2"));
 
@@ -164,10 +161,7 @@ public class Collection_Scene : MonoBehaviour
 		// Each item adds 1; items 1 to 4 reach the unlock at 4, the next four reach 8.
 		GameManager.Instance.counter++;
 		
-		AudioSource SOUNDS = GameObject.Find ("CompoleteSound1").
-			GetComponent<AudioSource>();
-		
-		SOUNDS.Play ();
+		GameObject.Find ("CompoleteSound1").GetComponent<AudioSource>().Play ();
 		
 	}
 
@@ -179,14 +173,11 @@ public class Collection_Scene : MonoBehaviour
 		Destroy(GameObject.Find("T3").GetComponent<iTween>());
 		GameObject.Find ("T3").GetComponent<tk2dButton>().enabled = false;
 
-		((GameObject.Find ("T3"))).transform.localScale =
+		GameObject.Find ("T3").transform.localScale =
 			new Vector3(0f, 0f, 0f);
 		Destroy(GameObject.Find ("T3"));
 
-		AudioSource SOUNDS = GameObject.Find ("CompoleteSound").
-			GetComponent<AudioSource>();
-		
-		SOUNDS.Play ();
+		GameObject.Find ("CompoleteSound").GetComponent<AudioSource>().Play ();
 
 		GameObject.Find ("Tool7").GetComponent<tk2dSprite>().color =
 			new Color(1,1,1,1);
@@ -204,14 +195,11 @@ public class Collection_Scene : MonoBehaviour
 		
 		Destroy(GameObject.Find("T4").GetComponent<iTween>());
 		
-		AudioSource SOUNDS = GameObject.Find ("CompoleteSound1").
-			GetComponent<AudioSource>();
-		
-		SOUNDS.Play ();
+		GameObject.Find ("CompoleteSound1").GetComponent<AudioSource>().Play ();
 		GameObject.Find ("T4").GetComponent<tk2dButton>().enabled = false;
 		
 
-		((GameObject.Find ("T4"))).transform.localScale =
+		GameObject.Find ("T4").transform.localScale =
 			new Vector3(0f, 0f, 0f);
 		Destroy(GameObject.Find ("T4"));
 
@@ -231,13 +219,10 @@ public class Collection_Scene : MonoBehaviour
 		
 		iTween.Stop (GameObject.Find ("T9"));
 		Destroy(GameObject.Find("T9").GetComponent<iTween>());
-		AudioSource SOUNDS = GameObject.Find ("CompoleteSound").
-			GetComponent<AudioSource>();
-		
-		SOUNDS.Play ();
+		GameObject.Find ("CompoleteSound").GetComponent<AudioSource>().Play ();
 		GameObject.Find ("T9").GetComponent<tk2dButton>().enabled = false;
 
-		((GameObject.Find ("T9"))).transform.localScale =
+		GameObject.Find ("T9").transform.localScale =
 			new Vector3(0f, 0f, 0f);
 		Destroy(GameObject.Find ("T9"));
 
@@ -258,13 +243,10 @@ public class Collection_Scene : MonoBehaviour
 		
 		iTween.Stop (GameObject.Find ("Soap"));
 		Destroy(GameObject.Find("Soap").GetComponent<iTween>());
-		AudioSource SOUNDS = GameObject.Find ("CompoleteSound1").
-			GetComponent<AudioSource>();
-		
-		SOUNDS.Play ();
+		GameObject.Find ("CompoleteSound1").GetComponent<AudioSource>().Play ();
 		GameObject.Find ("Soap").GetComponent<tk2dButton>().enabled = false;
 
-		((GameObject.Find ("Soap"))).transform.localScale =
+		GameObject.Find ("Soap").transform.localScale =
 			new Vector3(0f, 0f, 0f);
 		Destroy(GameObject.Find ("Soap"));
 
@@ -285,13 +267,10 @@ public class Collection_Scene : MonoBehaviour
 		
 		iTween.Stop (GameObject.Find ("tyre"));
 		Destroy(GameObject.Find("tyre").GetComponent<iTween>());
-		AudioSource SOUNDS = GameObject.Find ("CompoleteSound").
-			GetComponent<AudioSource>();
-		
-		SOUNDS.Play ();
+		GameObject.Find ("CompoleteSound").GetComponent<AudioSource>().Play ();
 		GameObject.Find ("tyre").GetComponent<tk2dButton>().enabled = false;
 
-		((GameObject.Find ("tyre"))).transform.localScale =
+		GameObject.Find ("tyre").transform.localScale =
 			new Vector3(0f, 0f, 0f);
 		Destroy(GameObject.Find ("tyre"));
 
@@ -312,13 +291,10 @@ public class Collection_Scene : MonoBehaviour
 		
 		iTween.Stop (GameObject.Find ("Brush1"));
 		Destroy(GameObject.Find("Brush1").GetComponent<iTween>());
-		AudioSource SOUNDS = GameObject.Find ("CompoleteSound1").
-			GetComponent<AudioSource>();
-		
-		SOUNDS.Play ();
+		GameObject.Find ("CompoleteSound1").GetComponent<AudioSource>().Play ();
 		GameObject.Find ("Brush1").GetComponent<tk2dButton>().enabled = false;
 
-		((GameObject.Find ("Brush1"))).transform.localScale =
+		GameObject.Find ("Brush1").transform.localScale =
 			new Vector3(0f, 0f, 0f);
 		Destroy(GameObject.Find ("Brush1"));
 
@@ -341,7 +317,7 @@ public class Collection_Scene : MonoBehaviour
 		Destroy(GameObject.Find("T12").GetComponent<iTween>());
 		GameObject.Find ("T12").GetComponent<tk2dButton>().enabled = false;
 
-		((GameObject.Find ("T12"))).transform.localScale =
+		GameObject.Find ("T12").transform.localScale =
 			new Vector3(0f, 0f, 0f);
 		Destroy(GameObject.Find ("T12"));
 

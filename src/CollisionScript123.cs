@@ -389,9 +389,9 @@ public class CollisionScript123 : MonoBehaviour {
 	 /// drop uses an unassigned reference.
 	 /// </summary>
 	 void addeffect(){
-		iTween.Stop(other1.gameObject);
-		Destroy(other1.gameObject.GetComponent<ScaleBtnEffect12>());
-		other1.gameObject.transform.localScale=new Vector3(0,0,0);
+		iTween.Stop(other1);
+		Destroy(other1.GetComponent<ScaleBtnEffect12>());
+		other1.transform.localScale=new Vector3(0,0,0);
 		other1.GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
 		  // Sorting order 80 draws the basket burst above the scene art.
 		  GameObject.Find("Basketparticles").GetComponent<ParticleSystem>().GetComponent<Renderer>().sortingOrder=80;

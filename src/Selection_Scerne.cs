@@ -48,8 +48,8 @@ public class Selection_Scerne : MonoBehaviour
 			iTween.MoveTo (room5, iTween.Hash ("x", 2.860976f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 1.8f));
 		StartCoroutine (Blinks ());
 		StartCoroutine (Blinks12 ());
-		iTween.MoveTo(GameObject.Find("Character_1").gameObject,iTween.Hash("x",-3.94f, "time", 2f, "easetype", iTween.EaseType.easeOutBack, "delay", 1f));
-		iTween.MoveTo(GameObject.Find("Character_2").gameObject,iTween.Hash("x",3.91f, "time", 2f, "easetype", iTween.EaseType.easeOutBack, "delay", 1f));
+		iTween.MoveTo(GameObject.Find("Character_1"),iTween.Hash("x",-3.94f, "time", 2f, "easetype", iTween.EaseType.easeOutBack, "delay", 1f));
+		iTween.MoveTo(GameObject.Find("Character_2"),iTween.Hash("x",3.91f, "time", 2f, "easetype", iTween.EaseType.easeOutBack, "delay", 1f));
 	}
 	/// <summary>
 	/// Restarts itself with no way to stop it, so the blink keeps running about every 0.7s until
