@@ -210,14 +210,14 @@ public class BedPuzzle2_scene : MonoBehaviour
             GameObject.Find("Starsparticles1").GetComponent<ParticleSystem>().Play();
             GameObject.Find("StarSound1").GetComponent<AudioSource>().Play();
             // The one-second delay lets the last burst and sound play before the scene is
-            // replaced. Invoke looks up the method by name, so renaming nextscenne would quietly
+            // replaced. Invoke looks up the method by name, so renaming Nextscene would quietly
             // stop the level change.
-            Invoke("nextscenne", 1f);
+            Invoke("Nextscene", 1f);
             GameManager.Instance.check17 = true;
         }
     }
 
-    private void nextscenne()
+    private void Nextscene()
     {
         // Loads by build index, so reordering the scenes in the build settings changes which level
         // follows this one.

@@ -65,7 +65,7 @@ public class Boatmaking_Sccene : MonoBehaviour {
 			"oncompletetarget", this.gameObject
 		));
 		// This must be false before the ScaleTo completes and colorzero starts the fade, or
-		// clorsanim exits on its first check and the tools never appear.
+		// coloranim exits on its first check and the tools never appear.
 		GameManager.Instance.check24 = false;
 
 		// counter is the fade step count for this scene. GameManager.Instance.counter is the
@@ -75,10 +75,10 @@ public class Boatmaking_Sccene : MonoBehaviour {
 	}
 
 	void colorzero(){
-		StartCoroutine (clorsanim ());
+		StartCoroutine (coloranim ());
 	}
 
-	IEnumerator clorsanim(){
+	IEnumerator coloranim(){
 		// check24 stops this self-restarting fade. It is set in the same pass where counter hits
 		// 20, and the next restarted coroutine sees it and exits without waiting.
 		if (!GameManager.Instance.check24) {
@@ -92,17 +92,17 @@ public class Boatmaking_Sccene : MonoBehaviour {
 			if (counter == 20) {
 				GameObject.Find ("Boat1").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
 				GameObject.Find ("Boat").transform.localScale = new Vector3 (0.9f, 0.9f, 0.9f);
-				Invoke ("nextfunctions", 1f);
+				Invoke ("movetoolsin", 1f);
 				GameManager.Instance.check24 = true;
 
 			}
 			// The coroutine starts a new copy of itself each pass instead of looping. On the pass
 			// that sets check24 it still starts one more copy, and that copy ends at once.
-			StartCoroutine (clorsanim ());
+			StartCoroutine (coloranim ());
 		}
 	}
 
-	void nextfunctions(){
+	void movetoolsin(){
 		GameObject.Find ("Boat").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
 		GameObject.Find ("Wood2").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
 		StartCoroutine (sounds ());
@@ -135,7 +135,7 @@ public class Boatmaking_Sccene : MonoBehaviour {
 			"time", 1f,
 			"easetype", iTween.EaseType.easeOutCirc,
 			"delay", 1.3f,
-			"oncomplete", "adddrag",
+			"oncomplete", "movewood",
 			"oncompletetarget", this.gameObject
 		));
 
@@ -172,14 +172,14 @@ public class Boatmaking_Sccene : MonoBehaviour {
 
 	}
 
-	void adddrag(){
+	void movewood(){
 		iTween.MoveTo (GameObject.Find ("Wood1"), iTween.Hash (
 			"x", 0.9587746f,
 			"y", -1.791175f,
 			"time", 1f,
 			"easetype", iTween.EaseType.easeOutCirc,
 			"delay", .2f,
-			"oncomplete","adddrag123",
+			"oncomplete","addwooddrag",
 			"oncompletetarget", this.gameObject
 		));
 	}
@@ -188,7 +188,7 @@ public class Boatmaking_Sccene : MonoBehaviour {
 	/// DDrag is added only after Wood1 stops moving, so the player cannot grab it in the middle of
 	/// the tween.
 	/// </summary>
-	void adddrag123(){
+	void addwooddrag(){
 		GameObject.Find ("Wood1").AddComponent<DDrag> ();
 		GameObject.Find ("Wood1").AddComponent<ScaleBtnEffect12> ();
 	}
@@ -205,11 +205,11 @@ public class Boatmaking_Sccene : MonoBehaviour {
 			"time", 1f,
 			"easetype", iTween.EaseType.easeOutCirc,
 			"delay", .2f,
-			"oncomplete","nectsss",
+			"oncomplete","NextTool",
 			"oncompletetarget", this.gameObject
 		));
 	}
-	void nectsss(){
+	void NextTool(){
 
 		GameObject.Find ("Tool4").AddComponent<DDrag> ();
 		GameObject.Find ("Tool4").AddComponent<ScaleBtnEffect12> ();
@@ -224,11 +224,11 @@ public class Boatmaking_Sccene : MonoBehaviour {
 			"time", .1f,
 			"easetype", iTween.EaseType.easeOutCirc,
 			"delay", .2f,
-			"oncomplete","hamemer",
+			"oncomplete","NextTool1",
 			"oncompletetarget",this.gameObject
 		));
 	}
-	void hamemer(){
+	void NextTool1(){
 		GameObject.Find ("Tool2").AddComponent<DDrag> ();
 		GameObject.Find ("Tool2").AddComponent<ScaleBtnEffect12> ();
 	}
@@ -240,7 +240,7 @@ public class Boatmaking_Sccene : MonoBehaviour {
 			"time", .1f,
 			"easetype", iTween.EaseType.easeOutCirc,
 			"delay", .2f,
-			"oncomplete","roatationss",
+			"oncomplete","rotatehammer",
 			"oncompletetarget", this.gameObject
 		));
 
@@ -251,7 +251,7 @@ public class Boatmaking_Sccene : MonoBehaviour {
 	/// to 0, and on completion the Tool4 nail sinks a step with a hammer sound. Three strokes drive
 	/// the nail lower each time.
 	/// </summary>
-	void roatationss(){
+	void rotatehammer(){
 		iTween.RotateTo (GameObject.Find ("Tool2"), iTween.Hash (
 			"z", 0f,
 			"time", .2f,
@@ -268,12 +268,12 @@ public class Boatmaking_Sccene : MonoBehaviour {
 			"y", -0.1610567f,
 			"time", .1f,
 			"easetype", iTween.EaseType.easeInCirc,
-			"oncomplete","movescrew1",
+			"oncomplete","lifthammer",
 			"oncompletetarget", this.gameObject
 		));
 	}
 
-	void movescrew1(){
+	void lifthammer(){
 		GameObject.Find ("Tool2").transform.localRotation = Quaternion.Euler (0, 0, 332.91f);
 
 		iTween.MoveTo (GameObject.Find ("Tool2"), iTween.Hash (
@@ -282,22 +282,22 @@ public class Boatmaking_Sccene : MonoBehaviour {
 			"time", .1f,
 			"easetype", iTween.EaseType.easeOutCirc,
 			"delay", .2f,
-			"oncomplete","roatationss12",
+			"oncomplete","rotatehammer2",
 			"oncompletetarget", this.gameObject
 		));
 	}
 
-	void roatationss12(){
+	void rotatehammer2(){
 		iTween.RotateTo (GameObject.Find ("Tool2"), iTween.Hash (
 			"z", 0f,
 			"time", .2f,
 			"easetype", iTween.EaseType.easeInCirc,
-			"oncomplete","movescrew12",
+			"oncomplete","movescrew2",
 			"oncompletetarget", this.gameObject
 		));
 	}
 
-	void movescrew12(){
+	void movescrew2(){
 		GameObject.Find ("HammerSound").GetComponent<AudioSource>().Play ();
 
 		iTween.MoveTo (GameObject.Find ("Tool4"), iTween.Hash (
@@ -305,12 +305,12 @@ public class Boatmaking_Sccene : MonoBehaviour {
 			"y", -0.4541043f,
 			"time", .1f,
 			"easetype", iTween.EaseType.easeInCirc,
-			"oncomplete","movescrew13",
+			"oncomplete","lifthammer2",
 			"oncompletetarget", this.gameObject
 		));
 	}
 
-	void movescrew13(){
+	void lifthammer2(){
 		GameObject.Find ("Tool2").transform.localRotation = Quaternion.Euler (0, 0, 332.91f);
 		iTween.MoveTo (GameObject.Find ("Tool2"), iTween.Hash (
 			"x", -1.180853f,
@@ -318,17 +318,17 @@ public class Boatmaking_Sccene : MonoBehaviour {
 			"time", .1f,
 			"easetype", iTween.EaseType.easeOutCirc,
 			"delay", .2f,
-			"oncomplete","roatationss123",
+			"oncomplete","rotatehammer3",
 			"oncompletetarget", this.gameObject
 		));
 	}
 
-	void roatationss123(){
+	void rotatehammer3(){
 		iTween.RotateTo (GameObject.Find ("Tool2"), iTween.Hash (
 			"z", 0f,
 			"time", .1f,
 			"easetype", iTween.EaseType.easeInCirc,
-			"oncomplete","movescrew1234",
+			"oncomplete","movescrew3",
 			"oncompletetarget", this.gameObject
 		));
 	}
@@ -337,7 +337,7 @@ public class Boatmaking_Sccene : MonoBehaviour {
 	/// This is the last stroke, so the Tool4 move has no callback. Tool2 goes back to the same slot
 	/// it slid into at the start, and that completion starts the star burst.
 	/// </summary>
-	void movescrew1234(){
+	void movescrew3(){
 		GameObject.Find ("HammerSound").GetComponent<AudioSource>().Play ();
 		iTween.MoveTo (GameObject.Find ("Tool4"), iTween.Hash (
 			"x", -1.921148f,
@@ -353,19 +353,19 @@ public class Boatmaking_Sccene : MonoBehaviour {
 			"time", .3,
 			"easetype", iTween.EaseType.easeOutCirc,
 			"delay", .5f,
-			"oncomplete","playparticlesss",
+			"oncomplete","playparticles",
 			"oncompletetarget", this.gameObject
 		));
 
 	}
 
-	void playparticlesss(){
+	void playparticles(){
 
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem> ().GetComponent<Renderer> ().sortingOrder = 100;
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem>().Play ();
 		GameObject.Find ("StarSound").GetComponent<AudioSource>().Play ();
 
-		movescrew133 ();
+		joinwood ();
 	}
 
 
@@ -374,7 +374,7 @@ public class Boatmaking_Sccene : MonoBehaviour {
 	/// calls by name still find them. Wood3 appears as the joined piece, and the germ colliders
 	/// turn on only now so germs cannot be cleared before nailing ends.
 	/// </summary>
-	void movescrew133(){
+	void joinwood(){
 		GameObject.Find ("Wood1").transform.localScale = new Vector3 (0f, 0f, 0f);
 		GameObject.Find ("Wood2").transform.localScale = new Vector3 (0f, 0f, 0f);
 		GameObject.Find ("Tool4").transform.localScale = new Vector3 (0f, 0f, 0f);
@@ -388,7 +388,7 @@ public class Boatmaking_Sccene : MonoBehaviour {
 
 	/// <summary>
 	/// The germ stage ends only when check23, check24 and check25 are all true. Start resets
-	/// check24 to false, and clorsanim sets it to true once the fade finishes. Tool1 loses its
+	/// check24 to false, and coloranim sets it to true once the fade finishes. Tool1 loses its
 	/// DDrag so the player can no longer drag it back while it moves.
 	/// </summary>
 	public void germsfunction(){
@@ -403,7 +403,7 @@ public class Boatmaking_Sccene : MonoBehaviour {
 				"time", 1f,
 				"easetype", iTween.EaseType.easeOutCirc,
 				"delay", .1f,
-				"oncomplete","particle",
+				"oncomplete","movetoolsout",
 				"oncompletetarget", this.gameObject
 			));
 		}
@@ -415,7 +415,7 @@ public class Boatmaking_Sccene : MonoBehaviour {
 	/// The y values near 9 send every tool off the top of the screen. Tool4 is the one that
 	/// triggers the next tool set.
 	/// </summary>
-	void particle(){
+	void movetoolsout(){
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem> ().GetComponent<Renderer> ().sortingOrder = 100;
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem>().Play ();
 		GameObject.Find ("StarSound").GetComponent<AudioSource>().Play ();
@@ -449,7 +449,7 @@ public class Boatmaking_Sccene : MonoBehaviour {
 			"time", 1f,
 			"easetype", iTween.EaseType.easeOutCirc,
 			"delay", .1f,
-			"oncomplete","nexttolsa",
+			"oncomplete","movenexttoolsin",
 			"oncompletetarget", this.gameObject
 		));
 	}
@@ -457,7 +457,7 @@ public class Boatmaking_Sccene : MonoBehaviour {
 	/// This reuses the burst in sounds. toolparticles targets the earlier tool slots, not these new
 	/// positions. Tool7 and Tool8 share a delay of 0.9 s, so they arrive together.
 	/// </summary>
-	void nexttolsa(){
+	void movenexttoolsin(){
 		StartCoroutine (sounds ());
 
 		iTween.MoveTo (GameObject.Find ("Tool5"), iTween.Hash (
@@ -505,7 +505,7 @@ public class Boatmaking_Sccene : MonoBehaviour {
 	/// Build index 13 depends on the order in Build Settings. Reordering the scenes changes where
 	/// this goes.
 	/// </summary>
-	void addingss(){
+	void toolsplaced(){
 
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem> ().GetComponent<Renderer> ().sortingOrder = 100;
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem>().Play ();
@@ -516,7 +516,7 @@ public class Boatmaking_Sccene : MonoBehaviour {
 
 	}
 
-	void  scalingss(){
+	void  pulsenextbutton(){
 	}
 
 	void Next_Button()
@@ -647,10 +647,10 @@ public class Boatmaking_Sccene : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Five tool taps each add one to GameManager.Instance.counter, so the scene ends when it
-		// reaches 5. Test1 is set in the same frame so addingss, and the scene load, run only
+		// reaches 5. Test1 is set in the same frame so toolsplaced, and the scene load, run only
 		// once.
 		if (GameManager.Instance.counter == 5 && !GameManager.Instance.Test1) {
-			addingss();
+			toolsplaced();
 			GameManager.Instance.Test1 = true;
 		}
 	}

@@ -128,15 +128,15 @@ public class Boatmaking_Sccene1 : MonoBehaviour {
 	/// Runs once, when the sixth tool is placed. The Next button starts moving 1.3 s later and
 	/// arrives after 1.0 s more, so it lands about 2.3 s after the last tap.
 	/// </summary>
-	void addingss()
+	void toolsplaced()
 	{
 		GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().GetComponent<Renderer>().sortingOrder = 100;
 		GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("StarSound").GetComponent<AudioSource>().Play();
 		
 		// The oncomplete callback is looked up on oncompletetarget. Without this gameObject,
-		// iTween would look for scalingss on Next_Button, which does not have it.
-		iTween.MoveTo(GameObject.Find("Next_Button"), iTween.Hash("x",3.763161f,"time",1.0f,"easetype",iTween.EaseType.easeOutBack,"delay",1.3f,"oncomplete","scalingss","oncompletetarget",gameObject));
+		// iTween would look for pulsenextbutton on Next_Button, which does not have it.
+		iTween.MoveTo(GameObject.Find("Next_Button"), iTween.Hash("x",3.763161f,"time",1.0f,"easetype",iTween.EaseType.easeOutBack,"delay",1.3f,"oncomplete","pulsenextbutton","oncompletetarget",gameObject));
 		
 		
 	}
@@ -144,7 +144,7 @@ public class Boatmaking_Sccene1 : MonoBehaviour {
 	/// Adds the pulse only after the slide has finished, so the scaling does not start while the
 	/// button is still moving in.
 	/// </summary>
-	void scalingss()
+	void pulsenextbutton()
 	{
 		
 		GameObject.Find("Next_Button").AddComponent<ScaleBtnEffect12>();
@@ -280,13 +280,13 @@ public class Boatmaking_Sccene1 : MonoBehaviour {
 	void Update () {
 
 
-		// This comparison is checked every frame. Test1 ensures addingss runs once, even though
+		// This comparison is checked every frame. Test1 ensures toolsplaced runs once, even though
 		// Counters stays at 6 afterwards.
 		if(Counters == 6)
 		{
 			if(GameManager.Instance.Test1 == false)
 			{
-				addingss();
+				toolsplaced();
 
 
 

@@ -117,21 +117,21 @@ public class Boatmaking_Sccene12 : MonoBehaviour {
 	/// Called once from Update when the sixth tool is placed. The button arrives 1.3 s + 1.0 s =
 	/// 2.3 s later.
 	/// </summary>
-	void addingss()
+	void toolsplaced()
 	{
 		GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().GetComponent<Renderer>().sortingOrder = 100;
 		GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("StarSound").GetComponent<AudioSource>().Play();
 		
-		// oncompletetarget points the scalingss callback at this script, not at the moving button.
-		iTween.MoveTo(GameObject.Find("Next_Button"), iTween.Hash("x",3.763161f,"time",1.0f,"easetype",iTween.EaseType.easeOutBack,"delay",1.3f,"oncomplete","scalingss","oncompletetarget",gameObject));
+		// oncompletetarget points the pulsenextbutton callback at this script, not at the moving button.
+		iTween.MoveTo(GameObject.Find("Next_Button"), iTween.Hash("x",3.763161f,"time",1.0f,"easetype",iTween.EaseType.easeOutBack,"delay",1.3f,"oncomplete","pulsenextbutton","oncompletetarget",gameObject));
 		
 		
 	}
 	/// <summary>
 	/// Starts the pulse only after the button has stopped sliding.
 	/// </summary>
-	void scalingss()
+	void pulsenextbutton()
 	{
 		
 		GameObject.Find("Next_Button").AddComponent<ScaleBtnEffect12>();
@@ -273,11 +273,11 @@ public class Boatmaking_Sccene12 : MonoBehaviour {
 		{
 			if(GameManager.Instance.Test1 == false)
 			{
-				addingss();
+				toolsplaced();
 
 
 
-				// Set right away so later frames skip addingss.
+				// Set right away so later frames skip toolsplaced.
 				GameManager.Instance.Test1 = true;
 			}
 

@@ -123,7 +123,7 @@ public class Boatmaking_Sccene123 : MonoBehaviour
 	/// <summary>
 	/// Runs once, on the second tap; the button waits 1.3 s so the star burst can play first.
 	/// </summary>
-	void addingss()
+	void toolsplaced()
 	{
 
         // Order 100 sits above the tool particles at 20, so the stars cover them.
@@ -136,11 +136,11 @@ public class Boatmaking_Sccene123 : MonoBehaviour
 			"time", 1f,
 			"easetype", iTween.EaseType.easeOutBack,
 			"delay", 1.3f,
-			"oncomplete", "scalingss",
+			"oncomplete", "pulsenextbutton",
 			"oncompletetarget", gameObject));
 	}
 
-	void scalingss()
+	void pulsenextbutton()
 	{
 		// Each call adds one more effect component; the Test1 guard is what keeps this to one.
 		GameObject.Find("Next_Button").AddComponent<ScaleBtnEffect12>();
@@ -351,7 +351,7 @@ public class Boatmaking_Sccene123 : MonoBehaviour
 		// Checked every frame; Test1 makes the reveal happen once even though Counters stays at 2.
 		if (Counters == 2) {
 						if (!GameManager.Instance.Test1) {
-								addingss ();
+								toolsplaced ();
 								GameManager.Instance.Test1 = true;
 						}
 				} 

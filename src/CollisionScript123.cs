@@ -337,9 +337,9 @@ public class CollisionScript123 : MonoBehaviour {
 			GameObject.Find("Arrow3").GetComponent<tk2dSprite>().color= new Color(1,1,1,0f);
 			GameObject.Find("Arrow3").transform.localScale=new Vector3(0,0,0);
 			iTween.ScaleTo(GameObject.Find("Cracks1"),iTween.Hash("x",0f,"y",0f,"time",2f,"easetype",iTween.EaseType.linear));
-			// The drill runs path2 for 6 seconds on a loop. Each loop end calls addeffect123 on
-			// this object, and stopdrilling1233 then stops the tween.
-			iTween.MoveTo(GameObject.Find("Drill"),iTween.Hash("path",iTweenPath.GetPath("path2"),"time",6f,"easeType",iTween.EaseType.linear,"looptype", iTween.LoopType.loop,"oncomplete", "addeffect123", "oncompletetarget" , this.gameObject)); 
+			// The drill runs path2 for 6 seconds on a loop. Each loop end calls drillpathdone on
+			// this object, and stopdrilling then stops the tween.
+			iTween.MoveTo(GameObject.Find("Drill"),iTween.Hash("path",iTweenPath.GetPath("path2"),"time",6f,"easeType",iTween.EaseType.linear,"looptype", iTween.LoopType.loop,"oncomplete", "drillpathdone", "oncompletetarget" , this.gameObject)); 
 				}
 		
 		 if(other.gameObject.name=="Cracks3"){
@@ -359,7 +359,7 @@ public class CollisionScript123 : MonoBehaviour {
 			// does not do this.
 			GameObject.Find("Drill").transform.localPosition=new Vector2(2.620125f,-1.391598f);
 			iTween.ScaleTo(GameObject.Find("Cracks3"),iTween.Hash("x",0f,"y",0f,"time",2f,"easetype",iTween.EaseType.linear));
-			iTween.MoveTo(GameObject.Find("Drill"),iTween.Hash("path",iTweenPath.GetPath("path3"),"time",6f,"easeType",iTween.EaseType.linear,"looptype", iTween.LoopType.loop,"oncomplete", "addeffect123", "oncompletetarget" , this.gameObject));
+			iTween.MoveTo(GameObject.Find("Drill"),iTween.Hash("path",iTweenPath.GetPath("path3"),"time",6f,"easeType",iTween.EaseType.linear,"looptype", iTween.LoopType.loop,"oncomplete", "drillpathdone", "oncompletetarget" , this.gameObject));
 				
 		}
 	}
@@ -369,10 +369,10 @@ public class CollisionScript123 : MonoBehaviour {
 	 /// <summary>
 	 /// Waits 1.3 seconds after the path ends before the drill is reset and can be dragged again.
 	 /// </summary>
-	 void addeffect123() {
-       Invoke("stopdrilling1233",1.3f);
+	 void drillpathdone() {
+       Invoke("stopdrilling",1.3f);
      }
-	void stopdrilling1233(){
+	void stopdrilling(){
 		// The drill is put back at its rest position, and DDrag is added again so the player can
 		// drag it to the next crack.
 		GameObject.Find("Drill").transform.localPosition=new Vector2(0.1173932f,-2.309709f);

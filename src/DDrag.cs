@@ -683,7 +683,7 @@ public partial class DDrag : MonoBehaviour
                                             // No GameManager flag is set for the dust step; the
                                             // only record of completion is the call into
                                             // Room_1Repair and the zero alphas above.
-                                            GameObject.Find("Room_1Repair").GetComponent<Room_1Repair>().mudfunctionsss();
+                                            GameObject.Find("Room_1Repair").GetComponent<Room_1Repair>().mudremoverfunction();
                                         }
                                     }
 
@@ -1301,7 +1301,7 @@ public partial class DDrag : MonoBehaviour
 
                                             // As in index 4, no flag is set for the dust step
                                             // before handing off to Room_2Repair.
-                                            GameObject.Find("Room_2Repair").GetComponent<Room_2Repair>().mudfunctionsss();
+                                            GameObject.Find("Room_2Repair").GetComponent<Room_2Repair>().mudremoverfunction();
                                         }
                                     }
 
@@ -1895,7 +1895,7 @@ public partial class DDrag : MonoBehaviour
 
                                         // Hands the dust step to Room_3Repair after both dust
                                         // sprites and the soap effects are reset.
-                                        GameObject.Find("Room_3Repair").GetComponent<Room_3Repair>().mudfunctionsss();
+                                        GameObject.Find("Room_3Repair").GetComponent<Room_3Repair>().mudremoverfunction();
                                     }
 
                                 }
@@ -2479,7 +2479,7 @@ public partial class DDrag : MonoBehaviour
 
                                         // Hands the dust step to Room_4Repair; no flag is set for
                                         // it.
-                                        GameObject.Find("Room_4Repair").GetComponent<Room_4Repair>().mudfunctionsss();
+                                        GameObject.Find("Room_4Repair").GetComponent<Room_4Repair>().mudremoverfunction();
                                     }
 
                                 }
@@ -3190,7 +3190,7 @@ public partial class DDrag : MonoBehaviour
 
                                         // Hands the dust step to Room_5Repair after both dust
                                         // sprites are at zero.
-                                        GameObject.Find("Room_5Repair").GetComponent<Room_5Repair>().mudfunctionsss();
+                                        GameObject.Find("Room_5Repair").GetComponent<Room_5Repair>().mudremoverfunction();
                                     }
 
                                 }

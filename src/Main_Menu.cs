@@ -54,28 +54,28 @@ public class Main_Menu : MonoBehaviour
 		iTween.MoveTo(rateus, iTween.Hash("y", -2.287f, "time", 1.2f, "easetype", iTween.EaseType.easeOutElastic, "delay", .4f));
 		iTween.MoveTo(GameObject.Find("greenbasket"), iTween.Hash("x", 2.46f, "time", 1.2f, "easetype", iTween.EaseType.easeOutElastic, "delay", .9f));
 
-		// The play button's wobble loop starts only after it lands, through movetext1.
-		iTween.MoveTo(plabtn, iTween.Hash("y", 0.5200474f, "time", 1.2f, "easetype", iTween.EaseType.easeOutBack, "delay", .5f, "oncomplete", "movetext1",
+		// The play button's wobble loop starts only after it lands, through addjelly.
+		iTween.MoveTo(plabtn, iTween.Hash("y", 0.5200474f, "time", 1.2f, "easetype", iTween.EaseType.easeOutBack, "delay", .5f, "oncomplete", "addjelly",
 			"oncompletetarget", this.gameObject));
         
 		rateus.AddComponent<ScaleBtnEffect12>();
 
     }
 	/// <summary>
-	/// Together with destroyes this loops: 1.2 s of wobble, a 0.6 s pause, and then again.
+	/// Together with removejelly this loops: 1.2 s of wobble, a 0.6 s pause, and then again.
 	/// </summary>
-	void movetext1()
+	void addjelly()
 	{
 
 		plabtn.AddComponent<jellyEffect>();
-		Invoke("destroyes",1.2f);
+		Invoke("removejelly",1.2f);
        
 
 
     }
-	void destroyes(){
+	void removejelly(){
 		Destroy(plabtn.GetComponent<jellyEffect>());
-		Invoke("movetext1",.6f);
+		Invoke("addjelly",.6f);
 	}
 	void playbtnaction()
 	{
@@ -83,14 +83,14 @@ public class Main_Menu : MonoBehaviour
 
 
             // Delay lets the play sound be heard before the scene changes.
-            Invoke("nextss", 1.3f); 
+            Invoke("loadselection", 1.3f); 
 
 
          
 
         
 	}
-	void nextss()
+	void loadselection()
 	{
         Application.LoadLevel(1);
     }

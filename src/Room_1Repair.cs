@@ -76,7 +76,7 @@ public class Room_1Repair : MonoBehaviour {
         // Only the last button carries the oncomplete, so tools start sliding after every button
         // has finished; oncompletetarget is needed because iTween otherwise sends the message to
         // the tweened button.
-        iTween.ScaleTo(GameObject.Find("Button_4"), iTween.Hash("x", 1.1f, "y", 1.1f, "time", 1.0f, "delay", 1.3f, "easeType", iTween.EaseType.easeOutBounce, "oncomplete", "nextscene", "oncompletetarget", gameObject));
+        iTween.ScaleTo(GameObject.Find("Button_4"), iTween.Hash("x", 1.1f, "y", 1.1f, "time", 1.0f, "delay", 1.3f, "easeType", iTween.EaseType.easeOutBounce, "oncomplete", "movetoolsin", "oncompletetarget", gameObject));
 
     
     }
@@ -103,7 +103,7 @@ public class Room_1Repair : MonoBehaviour {
     /// <summary>
     /// Called by name from the Button_4 tween; renaming it breaks the chain silently.
     /// </summary>
-    void nextscene()
+    void movetoolsin()
     {
         // These target positions are the tools' resting slots; the return tweens later use the
         // same numbers, so they must be changed together.
@@ -145,11 +145,11 @@ public class Room_1Repair : MonoBehaviour {
         GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().GetComponent<Renderer>().sortingOrder = 300;
         GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().Play();
         GameObject.Find("Starsound").GetComponent<AudioSource>().Play();
-        // The one second pause lets the stars play before Tool2 becomes draggable; Nextttol is
+        // The one second pause lets the stars play before Tool2 becomes draggable; NextTool is
         // matched by its string name.
-        Invoke("Nextttol", 1f);
+        Invoke("NextTool", 1f);
     }
-    void Nextttol()
+    void NextTool()
     {
         GameObject.Find("Tool2").AddComponent<DDrag>();
         GameObject.Find("Tool2").AddComponent<ScaleBtnEffect12>();
@@ -177,9 +177,9 @@ public class Room_1Repair : MonoBehaviour {
         GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().GetComponent<Renderer>().sortingOrder = 300;
         GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().Play();
         GameObject.Find("Starsound").GetComponent<AudioSource>().Play();
-        Invoke("Nextttol1", 1f);
+        Invoke("NextTool1", 1f);
     }
-    void Nextttol1()
+    void NextTool1()
     {
         GameObject.Find("Tool3").AddComponent<DDrag>();
         GameObject.Find("Tool3").AddComponent<ScaleBtnEffect12>();
@@ -188,7 +188,7 @@ public class Room_1Repair : MonoBehaviour {
     /// No flag check here, unlike the two remover methods; each call starts the return tween and
     /// the stars chain again.
     /// </summary>
-    public void mudfunctionsss()
+    public void mudremoverfunction()
     {
         Destroy(GameObject.Find("Tool3").GetComponent<DDrag>());
         GameObject.Find("BrushSound1").GetComponent<AudioSource>().Stop();
@@ -201,9 +201,9 @@ public class Room_1Repair : MonoBehaviour {
         GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().GetComponent<Renderer>().sortingOrder = 300;
         GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().Play();
         GameObject.Find("Starsound").GetComponent<AudioSource>().Play();
-        Invoke("Nextttol2",1f);
+        Invoke("NextTool2",1f);
     }
-    void Nextttol2()
+    void NextTool2()
     {
         GameObject.Find("Tool4").AddComponent<DDrag>();
         GameObject.Find("Tool4").AddComponent<ScaleBtnEffect12>();
@@ -272,10 +272,10 @@ public class Room_1Repair : MonoBehaviour {
     {
         // FrontArrowEffect is added only after this tween ends, so the arrow effect never runs
         // mid-slide.
-        iTween.MoveTo(GameObject.Find("Next_Button"), iTween.Hash("x", 3.84f, "y", -2.64f, "time", 1.0f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f,"oncomplete","addddd","oncompletetarget",gameObject));
+        iTween.MoveTo(GameObject.Find("Next_Button"), iTween.Hash("x", 3.84f, "y", -2.64f, "time", 1.0f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f,"oncomplete","addarrow","oncompletetarget",gameObject));
 
     }
-    void addddd()
+    void addarrow()
     {
         GameObject.Find("Next_Button").AddComponent<FrontArrowEffect>();
     }

@@ -71,7 +71,7 @@ public class Room_2Repair : MonoBehaviour {
         iTween.ScaleTo(GameObject.Find("Button_3"), iTween.Hash("x", 1.1f, "y", 1.1f, "time", 1.0f, "delay", 0.9f, "easeType", iTween.EaseType.easeOutBounce));
         // The last button's oncomplete is what starts the tool slide-in; oncompletetarget sends it
         // to this object.
-        iTween.ScaleTo(GameObject.Find("Button_4"), iTween.Hash("x", 1.1f, "y", 1.1f, "time", 1.0f, "delay", 1.3f, "easeType", iTween.EaseType.easeOutBounce, "oncomplete", "nextscene", "oncompletetarget", gameObject));
+        iTween.ScaleTo(GameObject.Find("Button_4"), iTween.Hash("x", 1.1f, "y", 1.1f, "time", 1.0f, "delay", 1.3f, "easeType", iTween.EaseType.easeOutBounce, "oncomplete", "movetoolsin", "oncompletetarget", gameObject));
 
     }
     IEnumerator particles1() {
@@ -90,7 +90,7 @@ public class Room_2Repair : MonoBehaviour {
         GameObject.Find("ButtonSounds").GetComponent<AudioSource>().Play();
 
     }
-    void nextscene(){
+    void movetoolsin(){
         iTween.MoveTo(GameObject.Find("Tool1"), iTween.Hash("x", -1.819295f, "y", 1.603254f, "time", 1.0f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f));
         iTween.MoveTo(GameObject.Find("Tool2"), iTween.Hash("x", -0.5912709f, "y", 1.694218f, "time", 1.0f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.5f));
         iTween.MoveTo(GameObject.Find("Tool3"), iTween.Hash("x", 0.7845711f, "y", 1.705589f, "time", 1.0f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.9f));
@@ -122,9 +122,9 @@ public class Room_2Repair : MonoBehaviour {
         GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().Play();
         GameObject.Find("Starsound").GetComponent<AudioSource>().Play();
         // A one second pause before Tool2 becomes draggable.
-        Invoke("Nextttol", 1f);
+        Invoke("NextTool", 1f);
     }
-    void Nextttol()
+    void NextTool()
     {
         GameObject.Find("Tool2").AddComponent<DDrag>();
         GameObject.Find("Tool2").AddComponent<ScaleBtnEffect12>();
@@ -145,9 +145,9 @@ public class Room_2Repair : MonoBehaviour {
         GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().GetComponent<Renderer>().sortingOrder = 300;
         GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().Play();
         GameObject.Find("Starsound").GetComponent<AudioSource>().Play();
-        Invoke("Nextttol1", 1f);
+        Invoke("NextTool1", 1f);
     }
-    void Nextttol1()
+    void NextTool1()
     {
         GameObject.Find("Tool3").AddComponent<DDrag>();
         GameObject.Find("Tool3").AddComponent<ScaleBtnEffect12>();
@@ -155,7 +155,7 @@ public class Room_2Repair : MonoBehaviour {
     /// <summary>
     /// Runs with no flag gate; each call restarts the return and stars chain.
     /// </summary>
-    public void mudfunctionsss()
+    public void mudremoverfunction()
     {
         Destroy(GameObject.Find("Tool3").GetComponent<DDrag>());
         GameObject.Find("BrushSound1").GetComponent<AudioSource>().Stop();
@@ -167,9 +167,9 @@ public class Room_2Repair : MonoBehaviour {
         GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().GetComponent<Renderer>().sortingOrder = 300;
         GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().Play();
         GameObject.Find("Starsound").GetComponent<AudioSource>().Play();
-        Invoke("Nextttol2", 1f);
+        Invoke("NextTool2", 1f);
     }
-    void Nextttol2()
+    void NextTool2()
     {
         GameObject.Find("Tool4").AddComponent<DDrag>();
         GameObject.Find("Tool4").AddComponent<ScaleBtnEffect12>();
@@ -229,10 +229,10 @@ public class Room_2Repair : MonoBehaviour {
     void Nextbtn()
     {
         // The arrow effect is added only after the button has finished arriving.
-        iTween.MoveTo(GameObject.Find("Next_Button"), iTween.Hash("x", 3.84f, "y", -2.64f, "time", 1.0f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f,"oncomplete","addddd","oncompletetarget",gameObject));
+        iTween.MoveTo(GameObject.Find("Next_Button"), iTween.Hash("x", 3.84f, "y", -2.64f, "time", 1.0f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f,"oncomplete","addarrow","oncompletetarget",gameObject));
     
     }
-    void addddd()
+    void addarrow()
     {
         GameObject.Find("Next_Button").AddComponent<FrontArrowEffect>();
     }

@@ -75,7 +75,7 @@ public class Room_3Repair : MonoBehaviour
 		iTween.ScaleTo (GameObject.Find ("Button_1"), iTween.Hash ("x", 1.1f, "y", 1.1f, "time", 1f, "delay", 0.1f, "easeType", iTween.EaseType.easeOutBounce));
 		iTween.ScaleTo (GameObject.Find ("Button_2"), iTween.Hash ("x", 1.1f, "y", 1.1f, "time", 1f, "delay", 0.5f, "easeType", iTween.EaseType.easeOutBounce));
 		iTween.ScaleTo (GameObject.Find ("Button_3"), iTween.Hash ("x", 1.1f, "y", 1.1f, "time", 1f, "delay", 0.9f, "easeType", iTween.EaseType.easeOutBounce));
-		iTween.ScaleTo (GameObject.Find ("Button_4"), iTween.Hash ("x", 1.1f, "y", 1.1f, "time", 1f, "delay", 1.3f, "easeType", iTween.EaseType.easeOutBounce, "oncomplete", "nextscene", "oncompletetarget", this.gameObject));
+		iTween.ScaleTo (GameObject.Find ("Button_4"), iTween.Hash ("x", 1.1f, "y", 1.1f, "time", 1f, "delay", 1.3f, "easeType", iTween.EaseType.easeOutBounce, "oncomplete", "movetoolsin", "oncompletetarget", this.gameObject));
 
 	}
 
@@ -103,10 +103,10 @@ public class Room_3Repair : MonoBehaviour
 	/// Tool slide-in uses the same 0.4 s stagger, and only Tool4's tween calls adddrag, so no tool
 	/// can be dragged while any of them is still moving.
 	/// </summary>
-	void nextscene()
+	void movetoolsin()
 	{
 		// These x and y targets are each tool's rest spot. The return moves in webremoverfunction,
-		// webremoverfunction1 and mudfunctionsss reuse the same numbers, so change them in pairs.
+		// webremoverfunction1 and mudremoverfunction reuse the same numbers, so change them in pairs.
 		iTween.MoveTo (GameObject.Find ("Tool1"), iTween.Hash ("x", -1.819295f, "y", 1.603254f, "time",1f,"easetype",iTween.EaseType.easeOutBack,"delay",0.1f)); 
 		iTween.MoveTo (GameObject.Find ("Tool2"), iTween.Hash ("x",-0.5912709f, "y",1.694218f, "time",1f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f)); 
 		iTween.MoveTo (GameObject.Find ("Tool3"), iTween.Hash ("x", 0.7845711f, "y", 1.705589f, "time",1f,"easetype",iTween.EaseType.easeOutBack,"delay",0.9f));
@@ -147,11 +147,11 @@ public class Room_3Repair : MonoBehaviour
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem> ().Play ();
 		GameObject.Find ("Starsound").GetComponent<AudioSource> ().Play ();
 		// The 1 s delay lets the stars play before the next tool becomes draggable.
-		Invoke ("Nextttol", 1f);
+		Invoke ("NextTool", 1f);
 
 	}
 
-	void Nextttol()
+	void NextTool()
 	{
 		GameObject.Find ("Tool2").AddComponent<DDrag> ();
 		GameObject.Find ("Tool2").AddComponent<ScaleBtnEffect12>();
@@ -176,10 +176,10 @@ public class Room_3Repair : MonoBehaviour
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem> ().GetComponent<Renderer> ().sortingOrder = 300;
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem> ().Play ();
 		GameObject.Find ("Starsound").GetComponent<AudioSource> ().Play ();
-		Invoke ("Nextttol1", 1f);
+		Invoke ("NextTool1", 1f);
 	}
 
-	void Nextttol1()
+	void NextTool1()
 	{
 		GameObject.Find ("Tool3").AddComponent<DDrag> ();
 		GameObject.Find ("Tool3").AddComponent<ScaleBtnEffect12>();
@@ -193,7 +193,7 @@ public class Room_3Repair : MonoBehaviour
 	/// Has no flag check, so whatever calls it decides when the mud is done. A second call would
 	/// find no DDrag on Tool3.
 	/// </summary>
-	public void mudfunctionsss()
+	public void mudremoverfunction()
 	{
 		Destroy (GameObject.Find ("Tool3").GetComponent<DDrag> ());
 		GameObject.Find ("BrushSound1").GetComponent<AudioSource>().Stop();
@@ -206,10 +206,10 @@ public class Room_3Repair : MonoBehaviour
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem> ().GetComponent<Renderer> ().sortingOrder = 300;
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem> ().Play ();
 		GameObject.Find ("Starsound").GetComponent<AudioSource> ().Play ();
-		Invoke ("Nextttol2", 1f);
+		Invoke ("NextTool2", 1f);
 	}
 
-	void Nextttol2()
+	void NextTool2()
 	{
 		GameObject.Find ("Tool4").AddComponent<DDrag> ();
 		GameObject.Find ("Tool4").AddComponent<ScaleBtnEffect12>();
@@ -280,14 +280,14 @@ public class Room_3Repair : MonoBehaviour
 
 	void Nextbtn()
 	{
-		iTween.MoveTo (GameObject.Find ("Next_Button"), iTween.Hash ("x", 3.84f, "y", -2.64f, "time",1f,"easetype",iTween.EaseType.easeOutBack,"delay",0.1f,"oncomplete","addddd", "oncompletetarget", this.gameObject)); 
+		iTween.MoveTo (GameObject.Find ("Next_Button"), iTween.Hash ("x", 3.84f, "y", -2.64f, "time",1f,"easetype",iTween.EaseType.easeOutBack,"delay",0.1f,"oncomplete","addarrow", "oncompletetarget", this.gameObject)); 
 	}
 
 	/// <summary>
 	/// The arrow effect is added only once the button has stopped, so its animation does not fight
 	/// the MoveTo.
 	/// </summary>
-	void addddd()
+	void addarrow()
 	{
 		GameObject.Find ("Next_Button").AddComponent<FrontArrowEffect> ();
 	}

@@ -71,9 +71,9 @@ public class Room_4Repair : MonoBehaviour
 		iTween.ScaleTo (GameObject.Find ("Button_1"), iTween.Hash ("x", 1.1f, "y", 1.1f, "time", 1f, "delay", 0.1f, "easeType", iTween.EaseType.easeOutBounce));
 		iTween.ScaleTo (GameObject.Find ("Button_2"), iTween.Hash ("x", 1.1f, "y", 1.1f, "time", 1f, "delay", 0.5f, "easeType", iTween.EaseType.easeOutBounce));
 		iTween.ScaleTo (GameObject.Find ("Button_3"), iTween.Hash ("x", 1.1f, "y", 1.1f, "time", 1f, "delay", 0.9f, "easeType", iTween.EaseType.easeOutBounce));
-		// Only the last button, delayed 1.3 s, calls nextscene, so the tools start sliding at
+		// Only the last button, delayed 1.3 s, calls movetoolsin, so the tools start sliding at
 		// about 2.3 s.
-		iTween.ScaleTo (GameObject.Find ("Button_4"), iTween.Hash ("x", 1.1f, "y", 1.1f, "time", 1f, "delay", 1.3f, "easeType", iTween.EaseType.easeOutBounce, "oncomplete", "nextscene", "oncompletetarget", this.gameObject));
+		iTween.ScaleTo (GameObject.Find ("Button_4"), iTween.Hash ("x", 1.1f, "y", 1.1f, "time", 1f, "delay", 1.3f, "easeType", iTween.EaseType.easeOutBounce, "oncomplete", "movetoolsin", "oncompletetarget", this.gameObject));
 
 	}
 
@@ -100,7 +100,7 @@ public class Room_4Repair : MonoBehaviour
 	/// Only Tool4's tween, delayed 1.3 s, calls adddrag, so dragging starts after every tool has
 	/// landed.
 	/// </summary>
-	void nextscene()
+	void movetoolsin()
 	{
 		// These rest positions are repeated in the return tweens below, so keep them matched.
 		iTween.MoveTo (GameObject.Find ("Tool1"), iTween.Hash ("x", -1.819295f, "y", 1.603254f, "time",1f,"easetype",iTween.EaseType.easeOutBack,"delay",0.1f)); 
@@ -139,11 +139,11 @@ public class Room_4Repair : MonoBehaviour
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem> ().Play ();
 		GameObject.Find ("Starsound").GetComponent<AudioSource> ().Play ();
 		// Waits 1 s so the stars play before Tool2 is unlocked.
-		Invoke ("Nextttol", 1f);
+		Invoke ("NextTool", 1f);
 
 	}
 
-	void Nextttol()
+	void NextTool()
 	{
 		GameObject.Find ("Tool2").AddComponent<DDrag> ();
 		GameObject.Find ("Tool2").AddComponent<ScaleBtnEffect12>();
@@ -168,10 +168,10 @@ public class Room_4Repair : MonoBehaviour
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem> ().GetComponent<Renderer> ().sortingOrder = 300;
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem> ().Play ();
 		GameObject.Find ("Starsound").GetComponent<AudioSource> ().Play ();
-		Invoke ("Nextttol1", 1f);
+		Invoke ("NextTool1", 1f);
 	}
 
-	void Nextttol1()
+	void NextTool1()
 	{
 		GameObject.Find ("Tool3").AddComponent<DDrag> ();
 		GameObject.Find ("Tool3").AddComponent<ScaleBtnEffect12>();
@@ -184,7 +184,7 @@ public class Room_4Repair : MonoBehaviour
 	/// <summary>
 	/// Runs without a flag gate, so the caller alone decides when the mud is cleared.
 	/// </summary>
-	public void mudfunctionsss()
+	public void mudremoverfunction()
 	{
 		Destroy (GameObject.Find ("Tool3").GetComponent<DDrag> ());
 		GameObject.Find ("BrushSound1").GetComponent<AudioSource>().Stop();
@@ -197,10 +197,10 @@ public class Room_4Repair : MonoBehaviour
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem> ().GetComponent<Renderer> ().sortingOrder = 300;
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem> ().Play ();
 		GameObject.Find ("Starsound").GetComponent<AudioSource> ().Play ();
-		Invoke ("Nextttol2", 1f);
+		Invoke ("NextTool2", 1f);
 	}
 
-	void Nextttol2()
+	void NextTool2()
 	{
 		GameObject.Find ("Tool4").AddComponent<DDrag> ();
 		GameObject.Find ("Tool4").AddComponent<ScaleBtnEffect12>();
@@ -269,13 +269,13 @@ public class Room_4Repair : MonoBehaviour
 
 	void Nextbtn()
 	{
-		iTween.MoveTo (GameObject.Find ("Next_Button"), iTween.Hash ("x", 3.84f, "y", -2.64f, "time",1f,"easetype",iTween.EaseType.easeOutBack,"delay",0.1f,"oncomplete","addddd", "oncompletetarget", this.gameObject)); 
+		iTween.MoveTo (GameObject.Find ("Next_Button"), iTween.Hash ("x", 3.84f, "y", -2.64f, "time",1f,"easetype",iTween.EaseType.easeOutBack,"delay",0.1f,"oncomplete","addarrow", "oncompletetarget", this.gameObject)); 
 	}
 
 	/// <summary>
 	/// The arrow effect starts only after the button has finished moving in.
 	/// </summary>
-	void addddd()
+	void addarrow()
 	{
 		GameObject.Find ("Next_Button").AddComponent<FrontArrowEffect> ();
 	}

@@ -63,11 +63,11 @@ public class Room_5Repair : MonoBehaviour {
 		GameObject.Find("toolsparticles3").GetComponent<ParticleSystem> ().GetComponent<Renderer>().sortingOrder = 100;
 		StartCoroutine (particles1 ());
 		// Delays step by 0.4s (0.1, 0.5, 0.9, 1.3) so the buttons pop one after another; only the
-		// last carries the callback, so nextscene runs after the final 1s bounce, about 2.3s in.
+		// last carries the callback, so movetoolsin runs after the final 1s bounce, about 2.3s in.
 		iTween.ScaleTo(GameObject.Find("Button_1"),iTween.Hash("x", 1.1f,"y",1.1f, "time", 1f, "delay",0.1f,"easeType", iTween.EaseType.easeOutBounce));
 		iTween.ScaleTo(GameObject.Find("Button_2"),iTween.Hash("x", 1.1f,"y",1.1f, "time", 1f, "delay",0.5f,"easeType", iTween.EaseType.easeOutBounce));
 		iTween.ScaleTo(GameObject.Find("Button_3"),iTween.Hash("x", 1.1f,"y",1.1f, "time", 1f, "delay",0.9f,"easeType", iTween.EaseType.easeOutBounce));
-		iTween.ScaleTo(GameObject.Find("Button_4"),iTween.Hash("x", 1.1f,"y",1.1f, "time", 1f, "delay",1.3f,"easeType", iTween.EaseType.easeOutBounce,"oncomplete","nextscene","oncompletetarget",gameObject));
+		iTween.ScaleTo(GameObject.Find("Button_4"),iTween.Hash("x", 1.1f,"y",1.1f, "time", 1f, "delay",1.3f,"easeType", iTween.EaseType.easeOutBounce,"oncomplete","movetoolsin","oncompletetarget",gameObject));
 	}
 	/// <summary>
 	/// Plays one particle burst and click per button, spaced 0.3, 0.4, 0.3, 0.4s, which puts them
@@ -89,7 +89,7 @@ public class Room_5Repair : MonoBehaviour {
 		GameObject.Find("toolsparticles3").GetComponent<ParticleSystem> ().Play ();
 		GameObject.Find("ButtonSounds").GetComponent<AudioSource> ().Play ();
 	}
-	void nextscene()
+	void movetoolsin()
 	{
 		// Tool targets and 0.4s delay steps match the button pops; only Tool4 calls adddrag, so
 		// dragging starts once every tool has landed.
@@ -121,7 +121,7 @@ public class Room_5Repair : MonoBehaviour {
 				// while iTween moves it home.
 				Destroy(GameObject.Find("Tool1").GetComponent<DDrag>());
 			GameObject.Find("BrushSound").GetComponent<AudioSource>().Stop();
-			// Sends Tool1 back to the same spot nextscene placed it, then shows stars.
+			// Sends Tool1 back to the same spot movetoolsin placed it, then shows stars.
 			iTween.MoveTo(GameObject.Find("Tool1"),iTween.Hash("x",-1.819295f, "y", 1.603254f, "time", 1f,"easetype",iTween.EaseType.easeOutBack,"delay",0.1f,"oncomplete","playstars","oncompletetarget",gameObject));
 			
 		}
@@ -132,9 +132,9 @@ public class Room_5Repair : MonoBehaviour {
 		GameObject.Find("Starsparticles").GetComponent<ParticleSystem> ().Play ();
 		GameObject.Find ("Starsound").GetComponent<AudioSource> ().Play ();
 		// The 1s wait lets the star burst play before the next tool becomes draggable.
-		Invoke ("Nextttol",1f);
+		Invoke ("NextTool",1f);
 	}
-	void Nextttol()
+	void NextTool()
 	{
 		GameObject.Find("Tool2").AddComponent<DDrag> ();
 		GameObject.Find("Tool2").AddComponent<ScaleBtnEffect12>();
@@ -161,9 +161,9 @@ public class Room_5Repair : MonoBehaviour {
 		GameObject.Find("Starsparticles").GetComponent<ParticleSystem> ().GetComponent<Renderer>().sortingOrder = 300;
 		GameObject.Find("Starsparticles").GetComponent<ParticleSystem> ().Play ();
 		GameObject.Find ("Starsound").GetComponent<AudioSource> ().Play ();
-		Invoke ("Nextttol1",1f);
+		Invoke ("NextTool1",1f);
 	}
-	void Nextttol1()
+	void NextTool1()
 	{
 		GameObject.Find("Tool3").AddComponent<DDrag> ();
 		GameObject.Find("Tool3").AddComponent<ScaleBtnEffect12>();
@@ -172,7 +172,7 @@ public class Room_5Repair : MonoBehaviour {
 	/// Unlike the earlier steps this has no flag check, so every call removes Tool3's drag and
 	/// sends it home again.
 	/// </summary>
-	public void mudfunctionsss()
+	public void mudremoverfunction()
 	{
 			Destroy(GameObject.Find("Tool3").GetComponent<DDrag>());
 			GameObject.Find("BrushSound1").GetComponent<AudioSource>().Stop();
@@ -184,9 +184,9 @@ public class Room_5Repair : MonoBehaviour {
 		GameObject.Find("Starsparticles").GetComponent<ParticleSystem> ().GetComponent<Renderer>().sortingOrder = 300;
 		GameObject.Find("Starsparticles").GetComponent<ParticleSystem> ().Play ();
 		GameObject.Find ("Starsound").GetComponent<AudioSource> ().Play ();
-		Invoke ("Nextttol2",1f);
+		Invoke ("NextTool2",1f);
 	}
-	void Nextttol2()
+	void NextTool2()
 	{
 		GameObject.Find("Tool4").AddComponent<DDrag> ();
 		GameObject.Find("Tool4").AddComponent<ScaleBtnEffect12>();
@@ -292,10 +292,10 @@ public class Room_5Repair : MonoBehaviour {
 			GameObject.Find("Starsparticles").GetComponent<ParticleSystem> ().GetComponent<Renderer>().sortingOrder = 300;
 			GameObject.Find("Starsparticles").GetComponent<ParticleSystem> ().Play ();
 			GameObject.Find ("Starsound").GetComponent<AudioSource> ().Play ();
-			iTween.MoveTo(GameObject.Find("Next_Button"),iTween.Hash("x",3.84f, "y", -2.64f, "time", 1f,"easetype",iTween.EaseType.easeOutBack,"delay",0.1f,"oncomplete","addddd","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("Next_Button"),iTween.Hash("x",3.84f, "y", -2.64f, "time", 1f,"easetype",iTween.EaseType.easeOutBack,"delay",0.1f,"oncomplete","addarrow","oncompletetarget",gameObject));
 		}
 	}
-	void addddd()
+	void addarrow()
 	{
 		GameObject.Find("Next_Button").AddComponent<FrontArrowEffect>();
 	}

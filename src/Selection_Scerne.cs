@@ -47,7 +47,7 @@ public class Selection_Scerne : MonoBehaviour
 			// little later.
 			iTween.MoveTo (room5, iTween.Hash ("x", 2.860976f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 1.8f));
 		StartCoroutine (Blinks ());
-		StartCoroutine (Blinks12 ());
+		StartCoroutine (Blinks1 ());
 		iTween.MoveTo(GameObject.Find("Character_1"),iTween.Hash("x",-3.94f, "time", 2f, "easetype", iTween.EaseType.easeOutBack, "delay", 1f));
 		iTween.MoveTo(GameObject.Find("Character_2"),iTween.Hash("x",3.91f, "time", 2f, "easetype", iTween.EaseType.easeOutBack, "delay", 1f));
 	}
@@ -63,13 +63,13 @@ public class Selection_Scerne : MonoBehaviour
 		GameObject.Find ("blinks").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
 		StartCoroutine (Blinks ());
 	}
-	IEnumerator Blinks12 ()
+	IEnumerator Blinks1 ()
 	{
 		yield return new WaitForSeconds (0.2f);
 		GameObject.Find ("blinks1").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
 		yield return new WaitForSeconds (0.5f);
 		GameObject.Find ("blinks1").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
-		StartCoroutine (Blinks12 ());
+		StartCoroutine (Blinks1 ());
 	}
 	/// <summary>
 	/// The 1.2s first wait matches the title tween; later waits roughly follow the room entrances.

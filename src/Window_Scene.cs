@@ -92,13 +92,13 @@ public class Window_Scene : MonoBehaviour {
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem>().Play ();
 		GameObject.Find ("StarSound").GetComponent<AudioSource>().Play ();
 		// The glass starts moving one second in, while the 2.5s shrink is still running.
-		Invoke ("nexttol",1f);
+		Invoke ("nexttool",1f);
 	}
-	void nexttol()
+	void nexttool()
 	{
-		iTween.MoveTo(GameObject.Find("Glass"), iTween.Hash("x",3.986209f,"y",-0.589676f, "time",1f, "easetype", iTween.EaseType.easeOutBack,"delay",0.2f,"oncomplete","adddrag123","oncompletetarget",gameObject));
+		iTween.MoveTo(GameObject.Find("Glass"), iTween.Hash("x",3.986209f,"y",-0.589676f, "time",1f, "easetype", iTween.EaseType.easeOutBack,"delay",0.2f,"oncomplete","addglassdrag","oncompletetarget",gameObject));
 	}
-	void adddrag123()
+	void addglassdrag()
 	{
 		GameObject.Find ("Glass").AddComponent<DDrag>();
 		GameObject.Find ("Glass").AddComponent<ScaleBtnEffect12>();
