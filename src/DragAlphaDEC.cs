@@ -28,9 +28,9 @@ public class DragAlphaDEC : MonoBehaviour
 
     public GameObject targetObject;
 
-    private bool chk;
+    private bool faded;
 
-    private float alphaVar;
+    private float fadeAmount;
 
     private Vector3 screenPoint;
 
@@ -59,23 +59,22 @@ public class DragAlphaDEC : MonoBehaviour
 
     private void OnMouseDrag()
     {
-        Vector3 position = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z)) + offset;
-        transform.position = position;
+        transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z)) + offset;
         // The item's own position, not the pointer, must be strictly inside the min/max box. After
-        // chk is set, dragging no longer fades.
-        if (gameObject.transform.position.x > minX && gameObject.transform.position.y > minY && gameObject.transform.position.x < maxX && gameObject.transform.position.y < maxY && !chk)
+        // faded is set, dragging no longer fades.
+        if (gameObject.transform.position.x > minX && gameObject.transform.position.y > minY && gameObject.transform.position.x < maxX && gameObject.transform.position.y < maxY && !faded)
         {
             // Each drag frame inside the box adds 0.005, so about 200 frames are needed before the
-            // action fires. alphaVar does not reset on release, so progress carries over between
+            // action fires. fadeAmount does not reset on release, so progress carries over between
             // drags.
-            if (alphaVar > 1f)
+            if (fadeAmount > 1f)
             {
-                chk = true;
+                faded = true;
                 sound.Stop();
                 stars.Play();
                 // Clamping to 1 keeps the stored value in range. The sprite is left at its last
                 // alpha near 0.
-                alphaVar = 1f;
+                fadeAmount = 1f;
                 // SendMessage expects a receiver method with this name on targetObject. Without
                 // one, Unity logs an error.
                 if (targetObject != null && actionName != string.Empty)
@@ -85,14 +84,14 @@ public class DragAlphaDEC : MonoBehaviour
             }
             else
             {
-                alphaVar += 0.005f;
+                fadeAmount += 0.005f;
                 if (!sound.isPlaying)
                 {
                     sound.Play();
                 }
-                // The white tint is kept and only alpha falls, from 1 to 1 - alphaVar, e.g. 0.5
+                // The white tint is kept and only alpha falls, from 1 to 1 - fadeAmount, e.g. 0.5
                 // after 100 frames.
-                spr.transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f - alphaVar);
+                spr.color = new Color(1f, 1f, 1f, 1f - fadeAmount);
             }
         }
         if (ActionMoveEvent != null)
