@@ -21,10 +21,9 @@ public partial class DDrag : MonoBehaviour
 
 
        
-        // Both assignments write the same world position. All bounds tests below compare against
-        // curPosition, which is the object's pivot after the move.
-        transform.gameObject.transform.position = curPosition;
-         gameObject.transform.position= curPosition;
+        // All bounds tests below compare against curPosition, which is the object's pivot after the
+        // move.
+        transform.position = curPosition;
 
         
 
@@ -36,7 +35,7 @@ public partial class DDrag : MonoBehaviour
 
             // Names are matched exactly and case-sensitively against this object's own name.
             // Renaming the object in the scene stops its branch from ever running.
-            if (transform.gameObject.transform.name == "Mango")
+            if (transform.name == "Mango")
             {
 
                 // The four nested comparisons form a point-in-rectangle test against Rect's
@@ -84,7 +83,7 @@ public partial class DDrag : MonoBehaviour
 
             }
 
-            if (transform.gameObject.transform.name == "Tool2")
+            if (transform.name == "Tool2")
             {
 
                 // Like Rect5 and Rect6, this area is gated by its flag, check8, so once Mud is
@@ -376,7 +375,7 @@ public partial class DDrag : MonoBehaviour
 
             // Tool1 clears webs in three areas. It plays BrushSound while inside an area and uses
             // no particle system.
-            if (transform.gameObject.transform.name == "Tool1")
+            if (transform.name == "Tool1")
             {
 
                 if (curPosition.x > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x)
@@ -593,7 +592,7 @@ public partial class DDrag : MonoBehaviour
             }
 
             // Tool3 works the single area Rect7 and fades two sprites there at once.
-            if (transform.gameObject.transform.name == "Tool3")
+            if (transform.name == "Tool3")
             {
 
                 if (curPosition.x > GameObject.Find("Rect7").GetComponent<Renderer>().bounds.min.x)
@@ -699,7 +698,7 @@ public partial class DDrag : MonoBehaviour
 
             }
             //TOOL4
-            if (transform.gameObject.transform.name == "Tool4")
+            if (transform.name == "Tool4")
             {
 
                 // Stops Tool4's tween on every drag frame, before and regardless of the bounds
@@ -746,7 +745,7 @@ public partial class DDrag : MonoBehaviour
         if (Application.loadedLevel == 5)
         {
 
-            if (transform.gameObject.transform.name == "Mango")
+            if (transform.name == "Mango")
             {
 
                 if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
@@ -781,7 +780,7 @@ public partial class DDrag : MonoBehaviour
 
             // Tool2 covers the same three mud areas as in index 4, gated by check8, check9 and
             // check10.
-            if (transform.gameObject.transform.name == "Tool2")
+            if (transform.name == "Tool2")
             {
 
                 if (curPosition.x > GameObject.Find("Rect4").GetComponent<Renderer>().bounds.min.x)
@@ -1004,7 +1003,7 @@ public partial class DDrag : MonoBehaviour
 
 
             // Tool1's three web areas, handing off to Room_2Repair.
-            if (transform.gameObject.transform.name == "Tool1")
+            if (transform.name == "Tool1")
             {
 
                 if (curPosition.x > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x)
@@ -1218,7 +1217,7 @@ public partial class DDrag : MonoBehaviour
         if (Application.loadedLevel == 5)
         {
 
-            if (transform.gameObject.transform.name == "Tool3")
+            if (transform.name == "Tool3")
             {
 
 
@@ -1322,7 +1321,7 @@ public partial class DDrag : MonoBehaviour
 
             }
             //TOOL4
-            if (transform.gameObject.transform.name == "Tool4")
+            if (transform.name == "Tool4")
             {
 
                 // Stopped before the bounds test, so the tween ends as soon as Tool4 is dragged at
@@ -1367,7 +1366,7 @@ public partial class DDrag : MonoBehaviour
         if (Application.loadedLevel == 6)
         {
 
-            if (transform.gameObject.transform.name == "Mango")
+            if (transform.name == "Mango")
             {
 
                 if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
@@ -1401,7 +1400,7 @@ public partial class DDrag : MonoBehaviour
             }
 
             // The Tool2 mud areas for Room_3Repair, gated by check8, check9 and check10.
-            if (transform.gameObject.transform.name == "Tool2")
+            if (transform.name == "Tool2")
             {
 
                 if (curPosition.x > GameObject.Find("Rect4").GetComponent<Renderer>().bounds.min.x)
@@ -1622,7 +1621,7 @@ public partial class DDrag : MonoBehaviour
 
             // Tool1's web areas for Room_3Repair, with the same flag mapping: Web to check6, Web1
             // to check5, Web2 to check7.
-            if (transform.gameObject.transform.name == "Tool1")
+            if (transform.name == "Tool1")
             {
 
                 if (curPosition.x > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x)
@@ -1820,7 +1819,7 @@ public partial class DDrag : MonoBehaviour
         if (Application.loadedLevel == 6)
         {
 
-            if (transform.gameObject.transform.name == "Tool3")
+            if (transform.name == "Tool3")
             {
 
 
@@ -1916,7 +1915,7 @@ public partial class DDrag : MonoBehaviour
             }
 
             // TOOL4
-            if (transform.gameObject.transform.name == "Tool4")
+            if (transform.name == "Tool4")
             {
 
                 iTween.Stop(GameObject.Find("Tool4"));
@@ -1958,7 +1957,7 @@ public partial class DDrag : MonoBehaviour
         if (Application.loadedLevel == 7)
         {
 
-            if (transform.gameObject.transform.name == "Mango")
+            if (transform.name == "Mango")
             {
 
                 if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
@@ -1993,7 +1992,7 @@ public partial class DDrag : MonoBehaviour
 
             // Tool2's three mud areas for Room_4Repair. The shared particles and BrushSound1 are
             // stopped whenever any one of the three areas finishes.
-            if (transform.gameObject.transform.name == "Tool2")
+            if (transform.name == "Tool2")
             {
      
                 if (curPosition.x > GameObject.Find("Rect4").GetComponent<Renderer>().bounds.min.x)
@@ -2211,7 +2210,7 @@ public partial class DDrag : MonoBehaviour
 
             // Tool1's web areas for Room_4Repair. Each completion stops BrushSound before handing
             // off.
-            if (transform.gameObject.transform.name == "Tool1")
+            if (transform.name == "Tool1")
             {
 
                 if (curPosition.x > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x)
@@ -2404,7 +2403,7 @@ public partial class DDrag : MonoBehaviour
         if (Application.loadedLevel == 7)
         {
 
-            if (transform.gameObject.transform.name == "Tool3")
+            if (transform.name == "Tool3")
             {
 
 
@@ -2499,7 +2498,7 @@ public partial class DDrag : MonoBehaviour
 
             }
             //TOOL4
-            if (transform.gameObject.transform.name == "Tool4")
+            if (transform.name == "Tool4")
             {
 
                 iTween.Stop(GameObject.Find("Tool4"));
@@ -2547,7 +2546,7 @@ public partial class DDrag : MonoBehaviour
 
             // C12 is dropped on Rect9. On entry it snaps to a fixed local position with zero
             // rotation, so any rotation it had while being dragged is cleared.
-            if (transform.gameObject.transform.name == "C12")
+            if (transform.name == "C12")
             {
 
                 if (curPosition.x > GameObject.Find("Rect9").GetComponent<Renderer>().bounds.min.x)
@@ -2595,7 +2594,7 @@ public partial class DDrag : MonoBehaviour
 
             // C14 shares Rect9 and Arrow61 with C12 but snaps to a different local position.
             // Whichever piece lands first hides the arrow for both.
-            if (transform.gameObject.transform.name == "C14")
+            if (transform.name == "C14")
             {
 
                 if (curPosition.x > GameObject.Find("Rect9").GetComponent<Renderer>().bounds.min.x)
@@ -2634,7 +2633,7 @@ public partial class DDrag : MonoBehaviour
 
             }
             //Mango
-            if (transform.gameObject.transform.name == "Mango")
+            if (transform.name == "Mango")
             {
 
                 if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
@@ -2668,7 +2667,7 @@ public partial class DDrag : MonoBehaviour
             }
 
             // Tool2's mud areas for Room_5Repair, with the same gating as the earlier scenes.
-            if (transform.gameObject.transform.name == "Tool2")
+            if (transform.name == "Tool2")
             {
 
                 if (curPosition.x > GameObject.Find("Rect4").GetComponent<Renderer>().bounds.min.x)
@@ -2881,7 +2880,7 @@ public partial class DDrag : MonoBehaviour
 
 
             // In this scene Tool1's first area also works Mud3 and Mud4, not only Web.
-            if (transform.gameObject.transform.name == "Tool1")
+            if (transform.name == "Tool1")
             {
 
                 if (curPosition.x > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x)
@@ -3115,7 +3114,7 @@ public partial class DDrag : MonoBehaviour
         if (Application.loadedLevel == 8)
 
         {
-            if (transform.gameObject.transform.name == "Tool3")
+            if (transform.name == "Tool3")
             {
 
 
@@ -3210,7 +3209,7 @@ public partial class DDrag : MonoBehaviour
 
             }
             //tool4
-            if (transform.gameObject.transform.name == "Tool4")
+            if (transform.name == "Tool4")
             {
 
                 iTween.Stop(GameObject.Find("Tool4"));
@@ -3250,7 +3249,7 @@ public partial class DDrag : MonoBehaviour
         {
             //Glass
 
-            if (transform.gameObject.transform.name == "Glass")
+            if (transform.name == "Glass")
             {
                 // Stopped on every drag frame, before the bounds test.
                 iTween.Stop(GameObject.Find("Glass"));
@@ -3294,7 +3293,7 @@ public partial class DDrag : MonoBehaviour
         {
             //wood
 
-            if (transform.gameObject.transform.name == "Wood1")
+            if (transform.name == "Wood1")
             {
                 // Wood1's tween is stopped on every drag frame, whether or not it is over Rect.
                 iTween.Stop(GameObject.Find("Wood1"));
@@ -3335,7 +3334,7 @@ public partial class DDrag : MonoBehaviour
 
 
             //tool4
-            if (transform.gameObject.transform.name == "Tool4")
+            if (transform.name == "Tool4")
             {
 
                 iTween.Stop(GameObject.Find("Tool4"));
@@ -3380,7 +3379,7 @@ public partial class DDrag : MonoBehaviour
 
             // Tool2 is a drop item in this scene, not a mud brush. Landing on Rect calls
             // Glassfunction2.
-            if (transform.gameObject.transform.name == "Tool2")
+            if (transform.name == "Tool2")
             {
                 iTween.Stop(GameObject.Find("Tool2"));
 
@@ -3417,7 +3416,7 @@ public partial class DDrag : MonoBehaviour
 
 
             // Tool1 sprays Crack inside Rect1, using Sprayparticles and BrushSound1.
-            if (transform.gameObject.transform.name == "Tool1")
+            if (transform.name == "Tool1")
             {
 
                 if (curPosition.x > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x)
