@@ -198,7 +198,7 @@ public class Boatmaking_Sccene : MonoBehaviour {
 	/// dropped. The hammer steps that follow become draggable only in the fixed order Wood1, Tool4,
 	/// Tool2.
 	/// </summary>
-	public void Glassfunction(){
+	public void woodfunction(){
 		iTween.MoveTo (GameObject.Find ("Wood1"), iTween.Hash (
 			"x", -1.75f,
 			"y", -0.92f,
@@ -217,7 +217,7 @@ public class Boatmaking_Sccene : MonoBehaviour {
 
 
 	//new set of movements
-	public void Glassfunction1(){
+	public void screwfunction(){
 		iTween.MoveTo (GameObject.Find ("Tool4"), iTween.Hash (
 			"x", -1.667549f,
 			"y", 0.07f,
@@ -233,7 +233,7 @@ public class Boatmaking_Sccene : MonoBehaviour {
 		GameObject.Find ("Tool2").AddComponent<ScaleBtnEffect12> ();
 	}
 
-	public void Glassfunction2(){
+	public void hammerfunction(){
 		iTween.MoveTo (GameObject.Find ("Tool2"), iTween.Hash (
 			"x", -0.8145431f,
 			"y", 0.2851767f,

@@ -3319,7 +3319,7 @@ public partial class DDrag : MonoBehaviour
                                 Destroy(GameObject.Find("Arrow").GetComponent<iTween>());
                                 GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 
-                                GameObject.Find("Boatmaking_Sccene").GetComponent<Boatmaking_Sccene>().Glassfunction();
+                                GameObject.Find("Boatmaking_Sccene").GetComponent<Boatmaking_Sccene>().woodfunction();
 
 
                             }
@@ -3340,7 +3340,7 @@ public partial class DDrag : MonoBehaviour
                 iTween.Stop(GameObject.Find("Tool4"));
 
                 // Tool4 shares Rect and Arrow with Wood1 and Tool2 in this scene. Its drop calls
-                // Glassfunction1.
+                // screwfunction.
                 if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
                 {
 
@@ -3362,7 +3362,7 @@ public partial class DDrag : MonoBehaviour
                                 Destroy(GameObject.Find("Arrow").GetComponent<iTween>());
                                 GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 
-                                GameObject.Find("Boatmaking_Sccene").GetComponent<Boatmaking_Sccene>().Glassfunction1();
+                                GameObject.Find("Boatmaking_Sccene").GetComponent<Boatmaking_Sccene>().screwfunction();
 
 
 
@@ -3378,7 +3378,7 @@ public partial class DDrag : MonoBehaviour
             }
 
             // Tool2 is a drop item in this scene, not a mud brush. Landing on Rect calls
-            // Glassfunction2.
+            // hammerfunction.
             if (transform.name == "Tool2")
             {
                 iTween.Stop(GameObject.Find("Tool2"));
@@ -3402,7 +3402,7 @@ public partial class DDrag : MonoBehaviour
                                 Destroy(GameObject.Find("Arrow").GetComponent<iTween>());
                                 GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 
-                                GameObject.Find("Boatmaking_Sccene").GetComponent<Boatmaking_Sccene>().Glassfunction2();
+                                GameObject.Find("Boatmaking_Sccene").GetComponent<Boatmaking_Sccene>().hammerfunction();
                             }
 
                         }

@@ -256,10 +256,10 @@ public class Room_1Repair : MonoBehaviour {
     /// </summary>
     public void moveout()
     {
-        iTween.MoveTo(GameObject.Find("Tool4"), iTween.Hash("x", 9.96f, "y", -2.54f, "time", 1.0f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f, "oncomplete", "playstars31", "oncompletetarget", gameObject));
+        iTween.MoveTo(GameObject.Find("Tool4"), iTween.Hash("x", 9.96f, "y", -2.54f, "time", 1.0f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f, "oncomplete", "playstars4", "oncompletetarget", gameObject));
 
     }
-    void playstars31()
+    void playstars4()
     {
         GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().GetComponent<Renderer>().sortingOrder = 300;
         GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().Play();
